@@ -1899,6 +1899,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		public System.Windows.Forms.TreeNode parentNode;
 
 		public System.Windows.Forms.TreeNode directoryNode;
+
+		public void ox()
+		{
+			this.parentNode.Nodes.Add(this.directoryNode);
+		}
 	}
 
 	private sealed partial class FolderLoadContext
@@ -1906,6 +1911,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		public MainForm owner;
 
 		public string folderPath;
+
+		public void pa()
+		{
+			this.owner.statusLabel.Text = this.folderPath;
+		}
 	}
 
 	private sealed partial class MessageLoadContext
@@ -1919,5 +1929,17 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		public MainForm.FolderLoadContext folderContext;
 
 		public System.Windows.Forms.MethodInvoker addItemInvoker;
+
+		public void pg()
+		{
+			this.folderContext.owner.progressBar.Maximum = this.messageFiles.Length;
+			this.folderContext.owner.progressBar.Value = 0;
+		}
+
+		public void ph()
+		{
+			this.folderContext.owner.messageListView.Items.Add(this.messageItems[this.messageItems.Count - 1]);
+			this.folderContext.owner.progressBar.Increment(1);
+		}
 	}
 }
