@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text.RegularExpressions;
@@ -23,6 +24,7 @@ public sealed class MailExportForm
     private char[] invalidChars = new char[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|', '[', ']', '^', '`', '~' };
     private char[] numberChars = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', '(', ')', ' ' };
     string namingOption;
+    List<MapiMessage> messageList;
     IContainer components;
     Button btnCancel;
     ProgressBar bar;
@@ -40,6 +42,16 @@ public sealed class MailExportForm
         // The tree is cloned so the worker thread walks its own copy of the nodes and not the
         // caller's live control.
         folderTree.Nodes.Add((TreeNode)sourceTree.Nodes[0].Clone());
+    }
+
+    /// <summary>
+    /// Exports a list of messages the way one checked folder is exported, into the output folder
+    /// itself, or the archive's root folder for PST. The tree is left with an empty root.
+    /// </summary>
+    public MailExportForm(List<MapiMessage> messages, string naming, string folder, string format, bool useDateFilter, DateTime fromDate, DateTime toDate)
+        : this(new TreeView { Nodes = { new TreeNode() } }, naming, folder, format, useDateFilter, fromDate, toDate)
+    {
+        messageList = messages;
     }
 
     void MailExportForm_Load(object sender, EventArgs e)
@@ -67,6 +79,10 @@ public sealed class MailExportForm
             using (PersonalStorage storage = PersonalStorage.Create(outputPath + "\\" + DateTime.Now.ToLongTimeString().Replace(':', '-').Replace('/', '-') + ".pst", FileFormatVersion.Unicode))
             {
                 storage.Store.ChangeDisplayName("PST File Created By NordeLix MSG Viewer");
+                if (messageList != null)
+                {
+                    ExportMessageList(storage.RootFolder);
+                }
                 foreach (TreeNode node in folderTree.Nodes[0].Nodes)
                 {
                     // The flag is reset before each top-level folder, so one folder's result never
@@ -85,6 +101,10 @@ public sealed class MailExportForm
         }
         else
         {
+            if (messageList != null)
+            {
+                ExportMessageList(null);
+            }
             foreach (TreeNode node in folderTree.Nodes[0].Nodes)
             {
                 hasCheckedNode = false;
@@ -218,6 +238,30 @@ public sealed class MailExportForm
             {
                 ExportToDirectory(parentPath, childNode);
             }
+        }
+    }
+    /// <summary>
+    /// Adds each message of the list in the date range to pstFolder, or saves it into the output
+    /// folder when there is no archive.
+    /// </summary>
+    void ExportMessageList(FolderInfo pstFolder)
+    {
+        this.Invoke(new MethodInvoker(delegate { bar.Maximum = messageList.Count; }));
+        foreach (MapiMessage message in messageList)
+        {
+            if (filterByDate && (message.DeliveryTime.Date < startDate.Date || message.DeliveryTime.Date > endDate.Date))
+            {
+                continue;
+            }
+            if (pstFolder != null)
+            {
+                pstFolder.AddMessage(message);
+            }
+            else
+            {
+                SaveMessage(message, outputPath);
+            }
+            this.Invoke(new MethodInvoker(delegate { bar.Increment(1); }));
         }
     }
     /// <summary>
@@ -510,21 +554,43 @@ public sealed class MailExportForm
         public MailExportForm Owner;
         public TreeNode folderNode;
         public string[] fileNames;
+
+        public void sc()
+        {
+            Owner.bar.Maximum = fileNames.Length;
+            Owner.bar.Value = 0;
+        }
     }
     private sealed class MessageExportState
     {
         public MapiMessage message;
         public FolderExportState folderState;
+
+        public void sf()
+        {
+            folderState.Owner.bar.Increment(1);
+        }
     }
     private sealed class FolderState
     {
         public MailExportForm Owner;
         public TreeNode folderNode;
         public string[] fileNames;
+
+        public void sj()
+        {
+            Owner.bar.Maximum = fileNames.Length;
+            Owner.bar.Value = 0;
+        }
     }
     private sealed class MessageState
     {
         public MapiMessage message;
         public FolderState folderState;
+
+        public void sm()
+        {
+            folderState.Owner.bar.Increment(1);
+        }
     }
 }

@@ -102,36 +102,36 @@ public sealed class MapiExportForm : Form
             if (formatOption1.Checked)
             {
                 // Each branch passes the same arguments except the format key. The filter flag and
-                // both picker values are always passed, even when the filter is off. ExportForm
+                // both picker values are always passed, even when the filter is off. MailExportForm
                 // gets the raw state and decides whether to use the dates.
-                ExportForm m1 = new ExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483647), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
+                MailExportForm m1 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483647), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
                 m1.ShowDialog();
             }
             else if (formatOption3.Checked)
             {
-                ExportForm m2 = new ExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483689), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
+                MailExportForm m2 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483689), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
                 m2.ShowDialog();
             }
             else if (formatOption6.Checked)
             {
-                ExportForm m3 = new ExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483676), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
+                MailExportForm m3 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483676), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
                 m3.ShowDialog();
             }
             else if (formatOption2.Checked)
             {
-                ExportForm m4 = new ExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483654), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
+                MailExportForm m4 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483654), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
                 m4.ShowDialog();
             }
             else if(formatOption5.Checked)
             {
-                ExportForm m5 = new ExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483635), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
+                MailExportForm m5 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483635), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
                 m5.ShowDialog();
             }
             else
             {
                 // This branch runs when formatOption4 is checked, and also when no format is
                 // checked at all.
-                ExportForm m6 = new ExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483666), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
+                MailExportForm m6 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483666), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
                 m6.ShowDialog();
             }
 
@@ -303,7 +303,7 @@ public sealed class MapiExportForm : Form
         this.fileOptionComboBox.TabIndex = 0;
         // The box starts showing the first list item. The default drop-down style also lets the
         // user type text, and Convert_Click passes whatever text is showing straight to
-        // ExportForm.
+        // MailExportForm.
         this.fileOptionComboBox.Text = Localizer.gl(1650486712);
         // 
         // destinationGroupBox
