@@ -322,7 +322,7 @@ public sealed class MailExportForm
                 case "Subject (Date)":
                     // Each name has ':' replaced as a last step because the date or sender text
                     // can contain it.
-                    SaveMessageAs(message, folderPath + "\\" + (subject + "(" + message.DeliveryTime.ToString("dd-MMM-yyyy").Substring(0, 10) + ")").Replace(':', '-'), exportFormat);
+                    SaveMessageAs(message, folderPath + "\\" + (subject + "(" + message.DeliveryTime.ToString("dd-MMM-yyyy") + ")").Replace(':', '-'), exportFormat);
                     break;
 
                 case "Subject (Date, Hour, Minutes)":
@@ -330,7 +330,7 @@ public sealed class MailExportForm
                     break;
 
                 case "Subject (Hours and Minutes)":
-                    SaveMessageAs(message, folderPath + "\\" + ("(" + message.DeliveryTime.ToString("dd-MMM-yyyy").Substring(0, 10) + " " + subject).Replace(':', '-'), exportFormat);
+                    SaveMessageAs(message, folderPath + "\\" + ("(" + message.DeliveryTime.ToString("dd-MMM-yyyy") + " " + subject).Replace(':', '-'), exportFormat);
                     break;
 
                 case "Subject (Email Address)":
@@ -338,7 +338,7 @@ public sealed class MailExportForm
                     break;
 
                 case "Subject (Date, Email Address)":
-                    SaveMessageAs(message, folderPath + "\\" + (senderName + " " + subject + "(" + message.DeliveryTime.ToString("dd-MMM-yyyy").Substring(0, 10) + ")").Replace(':', '-'), exportFormat);
+                    SaveMessageAs(message, folderPath + "\\" + (senderName + " " + subject + "(" + message.DeliveryTime.ToString("dd-MMM-yyyy") + ")").Replace(':', '-'), exportFormat);
                     break;
 
                 case "DateTime, Email Address, Subject":
@@ -346,7 +346,7 @@ public sealed class MailExportForm
                     break;
 
                 case "DateTime, Email Address, Subject of Email":
-                    SaveMessageAs(message, folderPath + "\\" + ("(" + message.DeliveryTime.ToString("dd-MMM-yyyy").Substring(0, 10) + " " + senderName + subject).Replace(':', '-'), exportFormat);
+                    SaveMessageAs(message, folderPath + "\\" + ("(" + message.DeliveryTime.ToString("dd-MMM-yyyy") + " " + senderName + subject).Replace(':', '-'), exportFormat);
                     break;
 
                 default:
@@ -420,7 +420,7 @@ public sealed class MailExportForm
             int counter = 0;
             Regex counterPattern = new Regex(" \\((\\d+)\\)\\.vmg");
             Match match = counterPattern.Match(name);
-            string suffix = " (0)";
+            string suffix = string.Empty;
 
             if (match.Success)
             {
