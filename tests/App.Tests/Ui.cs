@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -23,6 +24,8 @@ internal static class Ui
 
     static Ui()
     {
+        // The export names files from dates, so every thread formats them the same way.
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         Thread thread = new Thread(() =>
         {
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
@@ -55,7 +58,7 @@ internal static class Ui
             }
             done.Set();
         });
-        Assert.True(done.Wait(TimeSpan.FromMinutes(2)), "the UI thread did not finish");
+        Assert.True(done.Wait(TimeSpan.FromMinutes(1)), "the UI thread did not finish");
         if (error != null)
         {
             ExceptionDispatchInfo.Capture(error).Throw();
@@ -87,12 +90,15 @@ internal static class Ui
         timer.Tick += (sender, e) =>
         {
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f) && !seen.Contains(f));
-            if (form != null)
+            // The export's progress form closes by itself, often before a tick sees it.
+            if (form != null && !(form is MailExportForm))
             {
                 seen.Add(form);
                 string text = Field<string>(form, "msgbox_text");
                 shown.Add(text != null ? "MessageBox:" + text : form.GetType().Name);
-                (answer ?? Ok)(form);
+                // Posted, so that a dialog the answer opens is answered too: Mono does not tick a
+                // timer again while its Tick handler runs.
+                form.BeginInvoke(new MethodInvoker(() => (answer ?? Ok)(form)));
             }
         };
         timer.Start();
@@ -115,7 +121,7 @@ internal static class Ui
         {
             ok.PerformClick();
         }
-        else if (!(form is MailExportForm))
+        else
         {
             form.DialogResult = DialogResult.OK;
         }
