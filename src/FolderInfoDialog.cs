@@ -627,6 +627,7 @@ public sealed class FolderInfoDialog : Form
 		this.fromDatePicker.ResetText();
 		this.toDatePicker.ResetText();
 		this.resultListView.Items.Clear();
+		this.messages.Clear();
 		if (this.searchThread != null)
 		{
 			this.searchThread.Abort();
