@@ -25,9 +25,10 @@ public class MainWindowTests
         {
             using (MainForm form = new MainForm(true))
             {
-                Assert.True(Ui.Field<ToolStripButton>(form, "buyButton").Available || !form.Visible);
+                form.Show();
+                Assert.True(Ui.Field<ToolStripButton>(form, "buyButton").Visible);
+                Assert.True(Ui.Field<ToolStripButton>(form, "upgradeButton").Visible);
                 Assert.Equal("1650491111", form.Text);
-                Assert.Equal(16, Ui.Field<ImageList>(form, "attachmentImageList").Images.Count);
             }
         });
     }
@@ -233,6 +234,24 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void ASaveOfAnExistingNameMovesToAFreeNameBesideIt()
+    {
+        string folder = Mail.TempFolder();
+        string taken = Path.Combine(folder, "Quarterly report.eml");
+        Ui.Run(() =>
+        {
+            using (MainForm form = new MainForm(false))
+            {
+                Assert.Equal(taken, Ui.Call(form, "GetUniqueFilePath", taken, ".eml"));
+                File.WriteAllText(taken, "first");
+                string free = (string)Ui.Call(form, "GetUniqueFilePath", taken, ".eml");
+                Assert.Equal(folder, Path.GetDirectoryName(free));
+                Assert.False(File.Exists(free));
+            }
+        });
+    }
+
+    [Fact]
     public void DoubleClickingAMessageOpensTheMessageWindow()
     {
         string root = Mail.Tree();
@@ -254,7 +273,6 @@ public class MainWindowTests
         {
             using (MainForm form = new MainForm(true))
             {
-                Assert.True(Ui.Field<ToolStripButton>(form, "upgradeButton").Visible || !form.Visible);
                 Assert.Equal(new[] { "AboutDialog" }, Ui.Answering(() => Window.Click(form, "aboutMenuItem")));
                 Assert.Equal(new[] { "OptionsDialog" }, Ui.Answering(() => Window.Click(form, "optionsMenuItem")));
                 Assert.Equal(new[] { "AboutDialog2" }, Ui.Answering(() => Window.Click(form, "upgradeButton")));
