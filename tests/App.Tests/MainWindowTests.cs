@@ -100,9 +100,10 @@ public class MainWindowTests
                 TreeView tree = Ui.Field<TreeView>(form, "folderTreeView");
                 tree.SelectedNode = tree.Nodes.Find("Inbox", true)[0];
                 Window.Click(form, "stopLabel");
+                Assert.False(Ui.Field<ToolStripProgressBar>(form, "progressBar").Visible);
+                Assert.False(Ui.Field<ToolStripStatusLabel>(form, "stopLabel").Visible);
                 Ui.WaitFor(() => !Ui.Field<System.Threading.Thread>(form, "loadThread").IsAlive);
                 Assert.Empty(Ui.Field<ListView>(form, "messageListView").Items);
-                Assert.False(Ui.Field<ToolStripProgressBar>(form, "progressBar").Visible);
             }
         });
     }
@@ -116,12 +117,7 @@ public class MainWindowTests
             using (MainForm form = Window.Open(root, true))
             {
                 Window.SelectMessage(form, "Inbox");
-                Assert.Equal(Mail.March3.ToLongDateString() + "1650490912" + Mail.March3.ToLongTimeString(), Ui.Field<Label>(form, "dateLabel").Text);
-                Assert.Equal("1650490920Alice Smith", Ui.Field<Label>(form, "fromLabel").Text);
-                Assert.Equal("1650490902Bob Jones", Ui.Field<Label>(form, "toLabel").Text);
-                Assert.Equal("1650490882Carol White", Ui.Field<Label>(form, "ccLabel").Text);
-                Assert.Equal("1650490894Dave Black", Ui.Field<Label>(form, "bccLabel").Text);
-                Assert.Equal("1650491389Quarterly report", Ui.Field<Label>(form, "subjectLabel").Text);
+                Window.AssertShowsTheInboxMessage(form);
                 ListViewItem attachment = Assert.Single(Ui.Field<ListView>(form, "attachmentListView").Items.Cast<ListViewItem>());
                 Assert.Equal("notes.txt", attachment.Text);
                 Assert.Equal(15, attachment.ImageIndex);

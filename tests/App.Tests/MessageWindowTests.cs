@@ -15,12 +15,7 @@ public class MessageWindowTests
         {
             using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Inbox", Mail.Listed)), true))
             {
-                Assert.Equal(Mail.March3.ToLongDateString() + "1650490912" + Mail.March3.ToLongTimeString(), Ui.Field<Label>(form, "dateLabel").Text);
-                Assert.Equal("1650490920Alice Smith", Ui.Field<Label>(form, "fromLabel").Text);
-                Assert.Equal("1650490902Bob Jones", Ui.Field<Label>(form, "toLabel").Text);
-                Assert.Equal("1650490882Carol White", Ui.Field<Label>(form, "ccLabel").Text);
-                Assert.Equal("1650490894Dave Black", Ui.Field<Label>(form, "bccLabel").Text);
-                Assert.Equal("1650491389Quarterly report", Ui.Field<Label>(form, "subjectLabel").Text);
+                Window.AssertShowsTheInboxMessage(form);
                 Assert.Equal(new[] { "notes.txt" }, Ui.Field<ListView>(form, "attachmentListView").Items.Cast<ListViewItem>().Select(i => i.Text));
             }
         });

@@ -1,5 +1,6 @@
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 /// <summary>Drives the main window as a user does.</summary>
 internal static class Window
@@ -37,5 +38,16 @@ internal static class Window
     public static void Click(object owner, string item)
     {
         Ui.Field<ToolStripItem>(owner, item).PerformClick();
+    }
+
+    /// <summary>The header labels of the main window's preview and of the message window.</summary>
+    public static void AssertShowsTheInboxMessage(Form form)
+    {
+        Assert.Equal(Mail.March3.ToLongDateString() + "1650490912" + Mail.March3.ToLongTimeString(), Ui.Field<Label>(form, "dateLabel").Text);
+        Assert.Equal("1650490920Alice Smith", Ui.Field<Label>(form, "fromLabel").Text);
+        Assert.Equal("1650490902Bob Jones", Ui.Field<Label>(form, "toLabel").Text);
+        Assert.Equal("1650490882Carol White", Ui.Field<Label>(form, "ccLabel").Text);
+        Assert.Equal("1650490894Dave Black", Ui.Field<Label>(form, "bccLabel").Text);
+        Assert.Equal("1650491389Quarterly report", Ui.Field<Label>(form, "subjectLabel").Text);
     }
 }
