@@ -206,7 +206,7 @@ public class ExportTests
     public void AListExportsWithTheDateFilterIntoTheOutputFolderOrTheArchiveRoot()
     {
         string root = Mail.Tree();
-        List<MapiMessage> messages = new[] { "Inbox", "Archive", "Drafts" }.Select(folder => MapiMessage.FromFile(Path.Combine(root, folder, Mail.Listed))).ToList();
+        List<MapiMessage> messages = new[] { "Inbox", "Archive", "Drafts" }.Select(folder => MapiMessage.FromFile(Path.Combine(root, folder, "message.msg"))).ToList();
         string output = Mail.TempFolder();
         string archive = Mail.TempFolder();
         Ui.Run(() =>

@@ -6,9 +6,6 @@ using OpenMcdf;
 /// <summary>Outlook .msg files and folder trees made for the tests with MsgKit.</summary>
 internal static class Mail
 {
-    /// <summary>The name MainForm and FolderInfoDialog list messages by, under the Localizer stand-in.</summary>
-    public const string Listed = "1650490949";
-
     public static readonly DateTime March3 = new DateTime(2024, 3, 3, 23, 59, 0);
 
     public static void Make(string path, string subject, bool read, bool attachments, DateTime delivered)
@@ -63,8 +60,8 @@ internal static class Mail
     }
 
     /// <summary>
-    /// A tree of four folders, each with one message listed by MainForm and one .msg file for the
-    /// export, the four kinds of read flag and attachments among them:
+    /// A tree of four folders, each with one message, message.msg, the four kinds of read flag and
+    /// attachments among them:
     /// Inbox (read, attachments), Inbox/Sub (unread, none), Archive (read, none), Drafts (unread, attachments).
     /// </summary>
     public static string Tree()
@@ -81,7 +78,6 @@ internal static class Mail
     {
         string path = Path.Combine(root, folder);
         Directory.CreateDirectory(path);
-        Make(Path.Combine(path, Listed), subject, read, attachments, delivered);
-        File.Copy(Path.Combine(path, Listed), Path.Combine(path, "message.msg"));
+        Make(Path.Combine(path, "message.msg"), subject, read, attachments, delivered);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -56,19 +57,23 @@ public class MainWindowTests
     }
 
     [Fact]
-    public void SelectingAFolderListsItsMessage()
+    public void SelectingAFolderListsEachOfItsMessagesAndSkipsOtherFiles()
     {
-        string root = Mail.Tree();
+        string root = Path.Combine(Mail.TempFolder(), "Several");
+        Directory.CreateDirectory(root);
+        Mail.Make(Path.Combine(root, "report.msg"), "Quarterly report", true, true, Mail.March3);
+        Mail.Make(Path.Combine(root, "lunch.msg"), "Lunch: today?", false, false, Mail.March3);
+        File.WriteAllText(Path.Combine(root, "readme.txt"), "not a message");
         Ui.Run(() =>
         {
             using (MainForm form = Window.Open(root, true))
             {
-                ListView list = Window.Select(form, "Inbox");
-                ListViewItem item = Assert.Single(list.Items.Cast<ListViewItem>());
-                Assert.Equal(new[] { "alice@example.com", "Bob Jones", "Quarterly report", Mail.March3.ToLongDateString() + "1650490912" + Mail.March3.ToLongTimeString() }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
+                ListView list = Window.Select(form, "Several");
+                ListViewItem report = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "Quarterly report");
+                Assert.Equal(new[] { "alice@example.com", "Bob Jones", "Quarterly report", Mail.March3.ToLongDateString() + "1650490912" + Mail.March3.ToLongTimeString() }, report.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
+                Assert.Equal(new[] { "Lunch: today?", "Quarterly report" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(t => t));
                 Assert.False(Ui.Field<ToolStripProgressBar>(form, "progressBar").Visible);
-                Assert.Equal(1, Ui.Field<ToolStripProgressBar>(form, "progressBar").Value);
-                Assert.Equal(Path.Combine(root, "Inbox"), Ui.Field<ToolStripStatusLabel>(form, "statusLabel").Text);
+                Assert.Equal(root, Ui.Field<ToolStripStatusLabel>(form, "statusLabel").Text);
             }
         });
     }
@@ -193,6 +198,48 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void BehindTheTrialTheSelectedMessageSavesInEachFormatThroughTheFileDialog()
+    {
+        string root = Mail.Tree();
+        Dictionary<string, string> output = new[] { "saveAsEmlMenuItem", "saveAsRtfMenuItem", "saveAsHtmlMenuItem", "saveAsOtherMenuItem" }.ToDictionary(item => item, item => Mail.TempFolder());
+        Ui.Run(() =>
+        {
+            using (MainForm form = Window.Open(root, false))
+            {
+                Window.SelectMessage(form, "Inbox");
+                foreach (KeyValuePair<string, string> save in output)
+                {
+                    Ui.Answering(() => Window.Click(form, save.Key), Ui.SaveAs(Path.Combine(save.Value, "saved")));
+                }
+            }
+        });
+        Func<string, string> saved = item => File.ReadAllText(Assert.Single(Directory.GetFiles(output[item])));
+        Assert.Contains("Subject: Quarterly report", saved("saveAsEmlMenuItem"));
+        Assert.Equal("{\\rtf1 RTF body}", saved("saveAsRtfMenuItem"));
+        Assert.Contains("HTML body of Quarterly report", saved("saveAsHtmlMenuItem"));
+        Assert.Contains("HTML body of Quarterly report", saved("saveAsOtherMenuItem"));
+    }
+
+    [Fact]
+    public void BehindTheTrialAnAttachmentSavesFromTheMenuOrADoubleClick()
+    {
+        string root = Mail.Tree();
+        string output = Mail.TempFolder();
+        Ui.Run(() =>
+        {
+            using (MainForm form = Window.Open(root, false))
+            {
+                Window.SelectMessage(form, "Inbox");
+                Ui.Call(form, "AttachmentsLabel_Click", null, EventArgs.Empty);
+                Ui.Field<ListView>(form, "attachmentListView").Items[0].Selected = true;
+                Ui.Answering(() => Window.Click(form, "saveAttachmentMenuItem"), Ui.SaveAs(Path.Combine(output, "menu.txt")));
+                Ui.Answering(() => Ui.DoubleClick(form, "AttachmentListView_MouseDoubleClick"), Ui.SaveAs(Path.Combine(output, "double.txt")));
+            }
+        });
+        Assert.Equal(new[] { "attached notes", "attached notes" }, Directory.GetFiles(output).Select(File.ReadAllText));
+    }
+
+    [Fact]
     public void SavingWithNoMessageSelectedShowsItsMessage()
     {
         Ui.Run(() =>
@@ -243,6 +290,10 @@ public class MainWindowTests
                 string free = (string)Ui.Call(form, "GetUniqueFilePath", taken, ".eml");
                 Assert.Equal(folder, Path.GetDirectoryName(free));
                 Assert.False(File.Exists(free));
+                File.WriteAllText(free, "second");
+                string next = (string)Ui.Call(form, "GetUniqueFilePath", taken, ".eml");
+                Assert.Equal(folder, Path.GetDirectoryName(next));
+                Assert.False(File.Exists(next));
             }
         });
     }

@@ -13,7 +13,7 @@ public class MessageWindowTests
         string root = Mail.Tree();
         Ui.Run(() =>
         {
-            using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Inbox", Mail.Listed)), true))
+            using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Inbox", "message.msg")), true))
             {
                 Window.AssertShowsTheInboxMessage(form);
                 Assert.Equal(new[] { "notes.txt" }, Ui.Field<ListView>(form, "attachmentListView").Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -27,7 +27,7 @@ public class MessageWindowTests
         string root = Mail.Tree();
         Ui.Run(() =>
         {
-            using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Inbox", Mail.Listed)), true))
+            using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Inbox", "message.msg")), true))
             {
                 Ui.Field<ListView>(form, "attachmentListView").Items[0].Selected = true;
                 Assert.Equal(new[] { "AboutDialog2" }, Ui.Answering(() => Window.Click(form, "exportButton")));
@@ -46,10 +46,12 @@ public class MessageWindowTests
         string saved = Mail.TempFolder();
         Ui.Run(() =>
         {
-            using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Drafts", Mail.Listed)), false))
+            using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Drafts", "message.msg")), false))
             {
                 Assert.Equal(new[] { "MapiExportForm", "MessageBox:1650485186" }, Ui.Answering(() => Window.Click(form, "exportButton"), dialog => ExportTests.ConvertIn(dialog, output)));
                 Ui.Field<FolderBrowserDialog>(form, "folderBrowserDialog").SelectedPath = saved;
+                Assert.Equal("MessageBox:1650488304", Ui.Answering(() => Window.Click(form, "saveAttachmentsButton")).Last());
+                // A second save into the same folder returns, and numbers the names it writes.
                 Assert.Equal("MessageBox:1650488304", Ui.Answering(() => Window.Click(form, "saveAttachmentsButton")).Last());
             }
         });
@@ -57,5 +59,27 @@ public class MessageWindowTests
         string folder = saved + "1650487862" + "Draft- a subject that ru" + "1650487836";
         Assert.Equal("attached notes", File.ReadAllText(folder + "notes.txt"));
         Assert.True(File.Exists(folder + "logo.png"));
+        string[] files = Directory.GetFiles(Path.GetDirectoryName(folder + "notes.txt"), Path.GetFileName(folder) + "*");
+        Assert.Equal(4, files.Length);
+        Assert.Equal(2, files.Count(f => f.EndsWith(".txt") && File.ReadAllText(f) == "attached notes"));
+    }
+
+    [Fact]
+    public void BehindTheTrialAnAttachmentSavesFromTheMenuOrADoubleClick()
+    {
+        string root = Mail.Tree();
+        string output = Mail.TempFolder();
+        Ui.Run(() =>
+        {
+            using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Inbox", "message.msg")), false))
+            {
+                form.Show();
+                Ui.Call(form, "AttachmentsLabel_Click", null, EventArgs.Empty);
+                Ui.Field<ListView>(form, "attachmentListView").Items[0].Selected = true;
+                Ui.Answering(() => Window.Click(form, "saveAttachmentMenuItem"), Ui.SaveAs(Path.Combine(output, "menu.txt")));
+                Ui.Answering(() => Ui.DoubleClick(form, "AttachmentListView_MouseDoubleClick"), Ui.SaveAs(Path.Combine(output, "double.txt")));
+            }
+        });
+        Assert.Equal(new[] { "attached notes", "attached notes" }, Directory.GetFiles(output).Select(File.ReadAllText));
     }
 }

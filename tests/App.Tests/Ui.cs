@@ -127,6 +127,25 @@ internal static class Ui
         }
     }
 
+    /// <summary>
+    /// Answers Mono's "Save As" dialog by typing path as the file name and clicking Save; any
+    /// other form gets OK.
+    /// </summary>
+    public static Action<Form> SaveAs(string path)
+    {
+        return form =>
+        {
+            if (form.Text != "Save As")
+            {
+                Ok(form);
+                return;
+            }
+            // The file-name box is the last plain ComboBox: the file-type box comes before it.
+            Controls(form).Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+            Controls(form).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        };
+    }
+
     public static IEnumerable<Control> Controls(Control parent)
     {
         foreach (Control child in parent.Controls)
