@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -201,42 +200,28 @@ public class MainWindowTests
     public void BehindTheTrialTheSelectedMessageSavesInEachFormatThroughTheFileDialog()
     {
         string root = Mail.Tree();
-        Dictionary<string, string> output = new[] { "saveAsEmlMenuItem", "saveAsRtfMenuItem", "saveAsHtmlMenuItem", "saveAsOtherMenuItem" }.ToDictionary(item => item, item => Mail.TempFolder());
         Ui.Run(() =>
         {
             using (MainForm form = Window.Open(root, false))
             {
                 Window.SelectMessage(form, "Inbox");
-                foreach (KeyValuePair<string, string> save in output)
-                {
-                    Ui.Answering(() => Window.Click(form, save.Key), Ui.SaveAs(Path.Combine(save.Value, "saved")));
-                }
+                Window.AssertSavesTheInboxMessage(form, "saveAsEmlMenuItem", "saveAsRtfMenuItem", "saveAsHtmlMenuItem", "saveAsOtherMenuItem");
             }
         });
-        Func<string, string> saved = item => File.ReadAllText(Assert.Single(Directory.GetFiles(output[item])));
-        Assert.Contains("Subject: Quarterly report", saved("saveAsEmlMenuItem"));
-        Assert.Equal("{\\rtf1 RTF body}", saved("saveAsRtfMenuItem"));
-        Assert.Contains("HTML body of Quarterly report", saved("saveAsHtmlMenuItem"));
-        Assert.Contains("HTML body of Quarterly report", saved("saveAsOtherMenuItem"));
     }
 
     [Fact]
     public void BehindTheTrialAnAttachmentSavesFromTheMenuOrADoubleClick()
     {
         string root = Mail.Tree();
-        string output = Mail.TempFolder();
         Ui.Run(() =>
         {
             using (MainForm form = Window.Open(root, false))
             {
                 Window.SelectMessage(form, "Inbox");
-                Ui.Call(form, "AttachmentsLabel_Click", null, EventArgs.Empty);
-                Ui.Field<ListView>(form, "attachmentListView").Items[0].Selected = true;
-                Ui.Answering(() => Window.Click(form, "saveAttachmentMenuItem"), Ui.SaveAs(Path.Combine(output, "menu.txt")));
-                Ui.Answering(() => Ui.DoubleClick(form, "AttachmentListView_MouseDoubleClick"), Ui.SaveAs(Path.Combine(output, "double.txt")));
+                Window.AssertSavesTheInboxAttachment(form);
             }
         });
-        Assert.Equal(new[] { "attached notes", "attached notes" }, Directory.GetFiles(output).Select(File.ReadAllText));
     }
 
     [Fact]

@@ -68,18 +68,13 @@ public class MessageWindowTests
     public void BehindTheTrialAnAttachmentSavesFromTheMenuOrADoubleClick()
     {
         string root = Mail.Tree();
-        string output = Mail.TempFolder();
         Ui.Run(() =>
         {
             using (AttachmentViewerForm form = new AttachmentViewerForm(MapiMessage.FromFile(Path.Combine(root, "Inbox", "message.msg")), false))
             {
                 form.Show();
-                Ui.Call(form, "AttachmentsLabel_Click", null, EventArgs.Empty);
-                Ui.Field<ListView>(form, "attachmentListView").Items[0].Selected = true;
-                Ui.Answering(() => Window.Click(form, "saveAttachmentMenuItem"), Ui.SaveAs(Path.Combine(output, "menu.txt")));
-                Ui.Answering(() => Ui.DoubleClick(form, "AttachmentListView_MouseDoubleClick"), Ui.SaveAs(Path.Combine(output, "double.txt")));
+                Window.AssertSavesTheInboxAttachment(form);
             }
         });
-        Assert.Equal(new[] { "attached notes", "attached notes" }, Directory.GetFiles(output).Select(File.ReadAllText));
     }
 }

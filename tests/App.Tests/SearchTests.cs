@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -152,22 +151,13 @@ public class SearchTests
     [Fact]
     public void BehindTheTrialAFoundMessageSavesInEachFormatThroughTheFileDialog()
     {
-        Dictionary<string, string> output = new[] { "saveEmlMenuItem", "saveRtfMenuItem", "saveHtmlMenuItem", "saveHtmMenuItem" }.ToDictionary(item => item, item => Mail.TempFolder());
         WithSearch(false, dialog =>
         {
             Check(dialog, "Mail");
             Search(dialog, "subject", "report");
             Ui.Field<ListView>(dialog, "resultListView").Items[0].Selected = true;
-            foreach (KeyValuePair<string, string> save in output)
-            {
-                Ui.Answering(() => Window.Click(dialog, save.Key), Ui.SaveAs(Path.Combine(save.Value, "saved")));
-            }
+            Window.AssertSavesTheInboxMessage(dialog, "saveEmlMenuItem", "saveRtfMenuItem", "saveHtmlMenuItem", "saveHtmMenuItem");
         });
-        Func<string, string> saved = item => File.ReadAllText(Assert.Single(Directory.GetFiles(output[item])));
-        Assert.Contains("Subject: Quarterly report", saved("saveEmlMenuItem"));
-        Assert.Equal("{\\rtf1 RTF body}", saved("saveRtfMenuItem"));
-        Assert.Contains("HTML body of Quarterly report", saved("saveHtmlMenuItem"));
-        Assert.Contains("HTML body of Quarterly report", saved("saveHtmMenuItem"));
     }
 
     [Fact]

@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -38,6 +41,36 @@ internal static class Window
     public static void Click(object owner, string item)
     {
         Ui.Field<ToolStripItem>(owner, item).PerformClick();
+    }
+
+    /// <summary>
+    /// Saves the selected Inbox message through each of the four save items given (EML, RTF, HTML
+    /// and the fourth format), each through Mono's file dialog into a folder of its own, and
+    /// checks what each file holds.
+    /// </summary>
+    public static void AssertSavesTheInboxMessage(object owner, params string[] items)
+    {
+        string[] saved = items.Select(item =>
+        {
+            string folder = Mail.TempFolder();
+            Ui.Answering(() => Click(owner, item), Ui.SaveAs(Path.Combine(folder, "saved")));
+            return File.ReadAllText(Assert.Single(Directory.GetFiles(folder)));
+        }).ToArray();
+        Assert.Contains("Subject: Quarterly report", saved[0]);
+        Assert.Equal("{\\rtf1 RTF body}", saved[1]);
+        Assert.Contains("HTML body of Quarterly report", saved[2]);
+        Assert.Contains("HTML body of Quarterly report", saved[3]);
+    }
+
+    /// <summary>Saves the Inbox message's attachment from the menu and by a double-click, through Mono's file dialog.</summary>
+    public static void AssertSavesTheInboxAttachment(Form form)
+    {
+        string output = Mail.TempFolder();
+        Ui.Call(form, "AttachmentsLabel_Click", null, EventArgs.Empty);
+        Ui.Field<ListView>(form, "attachmentListView").Items[0].Selected = true;
+        Ui.Answering(() => Click(form, "saveAttachmentMenuItem"), Ui.SaveAs(Path.Combine(output, "menu.txt")));
+        Ui.Answering(() => Ui.DoubleClick(form, "AttachmentListView_MouseDoubleClick"), Ui.SaveAs(Path.Combine(output, "double.txt")));
+        Assert.Equal(new[] { "attached notes", "attached notes" }, Directory.GetFiles(output).Select(File.ReadAllText));
     }
 
     /// <summary>The header labels of the main window's preview and of the message window.</summary>
