@@ -266,7 +266,7 @@ public sealed class AttachmentViewerForm : Form
             saveFileDialog.FileName = Path.GetFileName(attachment.Name);
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                attachment.Save(this.GetUniqueFilePath(saveFileDialog.FileName + pattern, pattern));
+                attachment.Save(this.GetUniqueFilePath(saveFileDialog.FileName, pattern));
             }
         }
         else
@@ -291,7 +291,7 @@ public sealed class AttachmentViewerForm : Form
             saveFileDialog.FileName = Path.GetFileName(attachment.Name);
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                attachment.Save(this.GetUniqueFilePath(saveFileDialog.FileName + pattern, pattern));
+                attachment.Save(this.GetUniqueFilePath(saveFileDialog.FileName, pattern));
             }
         }
         else

@@ -62,7 +62,7 @@ internal static class Window
         Assert.Contains("HTML body of Quarterly report", saved[3]);
     }
 
-    /// <summary>Saves the Inbox message's attachment from the menu and by a double-click, through Mono's file dialog.</summary>
+    /// <summary>Saves the Inbox message's attachment from the menu and by a double-click, through Mono's file dialog, under the names chosen there.</summary>
     public static void AssertSavesTheInboxAttachment(Form form)
     {
         string output = Mail.TempFolder();
@@ -70,6 +70,7 @@ internal static class Window
         Ui.Field<ListView>(form, "attachmentListView").Items[0].Selected = true;
         Ui.Answering(() => Click(form, "saveAttachmentMenuItem"), Ui.SaveAs(Path.Combine(output, "menu.txt")));
         Ui.Answering(() => Ui.DoubleClick(form, "AttachmentListView_MouseDoubleClick"), Ui.SaveAs(Path.Combine(output, "double.txt")));
+        Assert.Equal(new[] { "double.txt", "menu.txt" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(name => name));
         Assert.Equal(new[] { "attached notes", "attached notes" }, Directory.GetFiles(output).Select(File.ReadAllText));
     }
 
