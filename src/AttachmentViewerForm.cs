@@ -103,7 +103,7 @@ public sealed class AttachmentViewerForm : Form
             bodyHtml = bodyHtml.Replace(Localizer.gl(1650491372) + lr.ContentId, Localizer.gl(1650491353) + lr.ContentType.MediaType + Localizer.gl(1650491333) + base64Data + Localizer.gl(1650491314));
         }
         bodyHtml = bodyHtml.Replace(Localizer.gl(1650491322), Localizer.gl(1650491307));
-        this.bodyBrowser.DocumentText = bodyHtml;
+        this.bodyBrowser.DocumentText = MainForm.RemoveActiveContent(bodyHtml);
         if (((Collection<Aspose.Email.Attachment>)mailMessage.Attachments).Count > 0)
         {
             this.attachmentsLabel.Visible = true;
@@ -359,9 +359,9 @@ public sealed class AttachmentViewerForm : Form
                 System.Windows.Forms.MessageBox.Show(Localizer.gl(1650488304), Localizer.gl(1650491263), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
-        catch (Exception)
+        catch (Exception exception)
         {
-
+            System.Windows.Forms.MessageBox.Show(exception.Message, Localizer.gl(1650491263), MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
 

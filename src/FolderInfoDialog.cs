@@ -443,7 +443,7 @@ public sealed class FolderInfoDialog : Form
 			this.saveFileDialog.FileName = text;
 			if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName + Localizer.gl(1650488055), Localizer.gl(1650488055)), SaveOptions.DefaultEml);
+				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName, Localizer.gl(1650488055)), SaveOptions.DefaultEml);
 				return;
 			}
 		}
@@ -483,7 +483,7 @@ public sealed class FolderInfoDialog : Form
 			{
 				// FileMode.Create replaces any file at that path, but GetUniqueFileName has
 				// already moved off existing names. StreamWriter writes the RTF text as UTF-8.
-				using (StreamWriter streamWriter = new StreamWriter(new FileStream(this.GetUniqueFileName(this.saveFileDialog.FileName + Localizer.gl(1650491222), Localizer.gl(1650491222)), FileMode.Create)))
+				using (StreamWriter streamWriter = new StreamWriter(new FileStream(this.GetUniqueFileName(this.saveFileDialog.FileName, Localizer.gl(1650491222)), FileMode.Create)))
 				{
 					streamWriter.Write(mapiMessage.BodyRtf);
 					streamWriter.Flush();
@@ -525,7 +525,7 @@ public sealed class FolderInfoDialog : Form
 			this.saveFileDialog.FileName = text;
 			if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName + Localizer.gl(1650491212), Localizer.gl(1650491212)), SaveOptions.DefaultHtml);
+				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName, Localizer.gl(1650491212)), SaveOptions.DefaultHtml);
 				return;
 			}
 		}
@@ -563,7 +563,7 @@ public sealed class FolderInfoDialog : Form
 			this.saveFileDialog.FileName = text;
 			if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName + Localizer.gl(1650487906), Localizer.gl(1650487906)), SaveOptions.DefaultHtml);
+				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName, Localizer.gl(1650487906)), SaveOptions.DefaultHtml);
 				return;
 			}
 		}

@@ -301,7 +301,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	{
 		try
 		{
-			if (this.loadThread != null && this.loadThread.ThreadState == System.Threading.ThreadState.Running)
+			if (this.loadThread != null && this.loadThread.IsAlive)
 			{
 				this.loadThread.Abort();
 			}
@@ -439,12 +439,18 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 					html = html.Replace(Localizer.gl(1650491372) + resource.ContentId, Localizer.gl(1650491353) + resource.ContentType.MediaType + Localizer.gl(1650491333) + base64 + Localizer.gl(1650491314));
 				}
 				html = html.Replace(Localizer.gl(1650491322), Localizer.gl(1650491307));
-				this.messageBrowser.DocumentText = html;
+				this.messageBrowser.DocumentText = MainForm.RemoveActiveContent(html);
 				if (mailMessage.Attachments.Count > 0)
 				{
 					this.attachmentsLabel.Visible = true;
 					this.attachments.Clear();
 					this.ShowAttachments(mailMessage);
+				}
+				else
+				{
+					this.attachmentsLabel.Visible = false;
+					this.attachments.Clear();
+					this.attachmentListView.Items.Clear();
 				}
 			}
 		}
@@ -729,7 +735,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			this.saveFileDialog.FileName = fileName;
 			if (this.saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				mailMessage.Save(this.GetUniqueFilePath(this.saveFileDialog.FileName + Localizer.gl(1650488055), Localizer.gl(1650488055)), Aspose.Email.SaveOptions.DefaultEml);
+				mailMessage.Save(this.GetUniqueFilePath(this.saveFileDialog.FileName, Localizer.gl(1650488055)), Aspose.Email.SaveOptions.DefaultEml);
 				return;
 			}
 		}
@@ -768,9 +774,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			this.saveFileDialog.FileName = fileName;
 			if (this.saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				System.IO.StreamWriter writer = new System.IO.StreamWriter(new System.IO.FileStream(this.GetUniqueFilePath(this.saveFileDialog.FileName + Localizer.gl(1650491222), Localizer.gl(1650491222)), System.IO.FileMode.Create));
-				writer.Write(message.BodyRtf);
-				writer.Flush();
+				using (System.IO.StreamWriter writer = new System.IO.StreamWriter(new System.IO.FileStream(this.GetUniqueFilePath(this.saveFileDialog.FileName, Localizer.gl(1650491222)), System.IO.FileMode.Create)))
+				{
+					writer.Write(message.BodyRtf);
+					writer.Flush();
+				}
 				return;
 			}
 		}
@@ -809,7 +817,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			this.saveFileDialog.FileName = fileName;
 			if (this.saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				mailMessage.Save(this.GetUniqueFilePath(this.saveFileDialog.FileName + Localizer.gl(1650491212), Localizer.gl(1650491212)), Aspose.Email.SaveOptions.DefaultHtml);
+				mailMessage.Save(this.GetUniqueFilePath(this.saveFileDialog.FileName, Localizer.gl(1650491212)), Aspose.Email.SaveOptions.DefaultHtml);
 				return;
 			}
 		}
@@ -848,7 +856,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			this.saveFileDialog.FileName = fileName;
 			if (this.saveFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
-				mailMessage.Save(this.GetUniqueFilePath(this.saveFileDialog.FileName + Localizer.gl(1650487906), Localizer.gl(1650487906)), Aspose.Email.SaveOptions.DefaultHtml);
+				mailMessage.Save(this.GetUniqueFilePath(this.saveFileDialog.FileName, Localizer.gl(1650487906)), Aspose.Email.SaveOptions.DefaultHtml);
 				return;
 			}
 		}
@@ -1001,6 +1009,20 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		return System.Convert.ToBase64String(array);
 	}
 
+	/// <summary>
+	/// The message's HTML for the preview's browser, without scripts, event handlers and other
+	/// active content. Its inline images, which the preview puts in as data: addresses, its style
+	/// sheets and classes stay.
+	/// </summary>
+	internal static string RemoveActiveContent(string html)
+	{
+		Ganss.Xss.HtmlSanitizer sanitizer = new Ganss.Xss.HtmlSanitizer();
+		sanitizer.AllowedSchemes.Add("data");
+		sanitizer.AllowedTags.Add("style");
+		sanitizer.AllowedAttributes.Add("class");
+		return sanitizer.SanitizeDocument(html);
+	}
+
 	private string GetUniqueFilePath(string path, string extension)
 	{
 		if (System.IO.File.Exists(path))
@@ -1090,8 +1112,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 				System.Windows.Forms.MessageBox.Show(Localizer.gl(1650488304), Localizer.gl(1650491263), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 			}
 		}
-		catch (System.Exception)
+		catch (System.Exception exception)
 		{
+			System.Windows.Forms.MessageBox.Show(exception.Message, Localizer.gl(1650491263), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 		}
 	}
 
@@ -1877,7 +1900,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		this.folderTreeView.Nodes.Clear();
 		this.folderTreeView.Nodes.Add(this.rootNode);
 		this.folderTreeView.Nodes[0].Expand();
-		this.folderTreeView.Nodes[0].Nodes[0].Expand();
+		if (this.rootNode.Nodes.Count > 0)
+		{
+			this.folderTreeView.Nodes[0].Nodes[0].Expand();
+		}
 		this.loadingPictureBox.Visible = false;
 	}
 

@@ -52,6 +52,12 @@ public class MainWindowTests
                 inbox.Expand();
                 Assert.Equal("1650490993" + new DirectoryInfo(Path.Combine(root, "Inbox")).LastWriteTimeUtc, Ui.Field<ToolStripStatusLabel>(form, "modifiedStatusLabel").Text);
             }
+            // A folder that cannot be read leaves the machine's node alone, and the scan ends.
+            using (MainForm form = Window.Open(Path.Combine(root, "gone"), true))
+            {
+                Assert.Empty(Assert.Single(Ui.Field<TreeView>(form, "folderTreeView").Nodes.Cast<TreeNode>()).Nodes);
+                Assert.False(Ui.Field<PictureBox>(form, "loadingPictureBox").Visible);
+            }
         });
     }
 
@@ -63,11 +69,19 @@ public class MainWindowTests
         Mail.Make(Path.Combine(root, "report.msg"), "Quarterly report", true, true, Mail.March3);
         Mail.Make(Path.Combine(root, "lunch.msg"), "Lunch: today?", false, false, Mail.March3);
         File.WriteAllText(Path.Combine(root, "readme.txt"), "not a message");
+        Directory.CreateDirectory(Path.Combine(root, "Other"));
+        Mail.Make(Path.Combine(root, "Other", "other.msg"), "Old news", true, false, Mail.March3);
         Ui.Run(() =>
         {
             using (MainForm form = Window.Open(root, true))
             {
+                // Chosen while the loader of another folder waits for the window, the folder is listed alone.
+                TreeView tree = Ui.Field<TreeView>(form, "folderTreeView");
+                tree.SelectedNode = tree.Nodes.Find("Other", true)[0];
+                System.Threading.Thread other = Ui.Field<System.Threading.Thread>(form, "loadThread");
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => (other.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0, 5000));
                 ListView list = Window.Select(form, "Several");
+                Ui.WaitFor(() => !other.IsAlive);
                 ListViewItem report = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[3].Text == "Quarterly report");
                 Assert.Equal(new[] { "alice@example.com", "Bob Jones", "Quarterly report", Mail.March3.ToLongDateString() + "1650490912" + Mail.March3.ToLongTimeString() }, report.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
                 Assert.Equal(new[] { "Lunch: today?", "Quarterly report" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).OrderBy(t => t));
@@ -136,6 +150,11 @@ public class MainWindowTests
                 Assert.Equal(1, tabs.SelectedIndex);
                 Ui.Call(form, "AttachmentsLabel_Click", null, EventArgs.Empty);
                 Assert.Equal(0, tabs.SelectedIndex);
+
+                // A message without attachments leaves none of the last one's.
+                Window.SelectMessage(form, "Archive");
+                Assert.Empty(Ui.Field<ListView>(form, "attachmentListView").Items);
+                Assert.False(Ui.Field<Label>(form, "attachmentsLabel").Visible);
             }
         });
     }
