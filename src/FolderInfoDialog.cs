@@ -123,7 +123,6 @@ public sealed class FolderInfoDialog : Form
 		if (this.hasCheckedNode)
 		{
 			this.searchButton.Enabled = false;
-			this.stopButton.Enabled = true;
 			this.resultListView.Items.Clear();
 			// The thread is created before validation but is started only when every check below
 			// passes.
@@ -174,14 +173,16 @@ public sealed class FolderInfoDialog : Form
 				this.searchButton.Enabled = true;
 				return;
 			}
+			this.stopButton.Enabled = true;
 			this.searchThread.Start();
+			// The search button stays disabled and the stop button enabled until the search
+			// finishes or is stopped.
+			return;
 		}
 		else
 		{
 			MessageBox.Show(Localizer.gl(1650480468), Localizer.gl(1650491263), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
-		// This runs whether or not the thread was started. The stop button stays enabled until the
-		// worker calls OnSearchFinished.
 		this.searchButton.Enabled = true;
 	}
 	/// <summary>
@@ -283,12 +284,9 @@ public sealed class FolderInfoDialog : Form
 								{
 									this.Invoke(new MethodInvoker(delegate
 									{
-										if (message.SenderEmailAddress != null)
+										if ((message.SenderEmailAddress != null && message.SenderEmailAddress.ToLower().Contains(this.fromTextBox.Text.ToLower())) || message.SenderName.ToLower().Contains(this.fromTextBox.Text.ToLower()))
 										{
-											if (message.SenderEmailAddress.ToLower().Contains(this.fromTextBox.Text.ToLower()) || message.SenderName.ToLower().Contains(this.fromTextBox.Text.ToLower()))
-											{
-												this.resultListView.Items.Add(this.CreateListItem(message));
-											}
+											this.resultListView.Items.Add(this.CreateListItem(message));
 										}
 									}));
 								}
@@ -631,6 +629,7 @@ public sealed class FolderInfoDialog : Form
 		if (this.searchThread != null)
 		{
 			this.searchThread.Abort();
+			this.OnSearchStopped();
 		}
 		this.loadingPictureBox.Visible = false;
 		this.attachmentCheckBox.Checked = false;
@@ -1187,11 +1186,13 @@ public sealed class FolderInfoDialog : Form
 	}
 	private void OnSearchFinished()
 	{
+		this.searchButton.Enabled = true;
 		this.stopButton.Enabled = false;
 		this.loadingPictureBox.Visible = false;
 	}
 	private void OnSearchStopped()
 	{
+		this.searchButton.Enabled = true;
 		this.stopButton.Enabled = false;
 		this.loadingPictureBox.Visible = false;
 	}

@@ -69,6 +69,17 @@ public class SearchTests
             Check(dialog, "Mail");
             Search(dialog, "from", "alice@");
             Assert.Equal(4, Found(dialog).Length);
+            // A second click while the search runs starts no second search.
+            Assert.Equal(new[] { "MessageBox:4" + "1650480387" }, Ui.Answering(() =>
+            {
+                Button search = Ui.Field<Button>(dialog, "searchButton");
+                search.PerformClick();
+                Thread first = Ui.Field<Thread>(dialog, "searchThread");
+                search.PerformClick();
+                Thread second = Ui.Field<Thread>(dialog, "searchThread");
+                Ui.WaitFor(() => !first.IsAlive && !second.IsAlive);
+            }));
+            Assert.Equal(4, Found(dialog).Length);
             Search(dialog, "subject", "report");
             Assert.Equal(new[] { "Quarterly report" }, Found(dialog));
             Search(dialog, "body", "of lunch");
@@ -127,6 +138,16 @@ public class SearchTests
             Assert.False(Ui.Field<CheckBox>(dialog, "attachmentCheckBox").Checked);
             // Nothing is listed, so there is nothing to export.
             Assert.Empty(Ui.Answering(() => Ui.Field<Button>(dialog, "exportButton").PerformClick()));
+
+            // Reset while the search runs stops it: Search is offered again, Stop is not.
+            Ui.Field<RadioButton>(dialog, "toRadioButton").Checked = true;
+            Ui.Field<TextBox>(dialog, "toTextBox").Text = "bob";
+            Ui.Field<Button>(dialog, "searchButton").PerformClick();
+            Ui.Field<Button>(dialog, "resetButton").PerformClick();
+            Ui.WaitFor(() => !Ui.Field<Thread>(dialog, "searchThread").IsAlive);
+            Assert.Empty(Found(dialog));
+            Assert.True(Ui.Field<Button>(dialog, "searchButton").Enabled);
+            Assert.False(Ui.Field<Button>(dialog, "stopButton").Enabled);
         });
     }
 
