@@ -25,6 +25,8 @@ public sealed class MailExportForm
     private char[] numberChars = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', '(', ')', ' ' };
     string namingOption;
     List<MapiMessage> messageList;
+    // The messages that could not be read or saved, named when the export ends.
+    List<string> failures = new List<string>();
     IContainer components;
     Button btnCancel;
     ProgressBar bar;
@@ -142,7 +144,15 @@ public sealed class MailExportForm
             {
                 MessageExportState messageState = new MessageExportState();
                 messageState.folderState = state;
-                messageState.message = MapiMessage.FromFile(fileName);
+                try
+                {
+                    messageState.message = MapiMessage.FromFile(fileName);
+                }
+                catch (Exception ex)
+                {
+                    failures.Add(fileName + ": " + ex.Message);
+                    continue;
+                }
 
                 // The date filter compares calendar dates only and is inclusive at both ends. For
                 // example, with a range of 1 to 3 March, a message delivered at 23:59 on 3 March
@@ -205,7 +215,15 @@ public sealed class MailExportForm
             {
                 MessageState messageState = new MessageState();
                 messageState.folderState = state;
-                messageState.message = MapiMessage.FromFile(fileName);
+                try
+                {
+                    messageState.message = MapiMessage.FromFile(fileName);
+                }
+                catch (Exception ex)
+                {
+                    failures.Add(fileName + ": " + ex.Message);
+                    continue;
+                }
 
                 if (filterByDate == true)
                 {
@@ -265,8 +283,8 @@ public sealed class MailExportForm
         }
     }
     /// <summary>
-    /// Any failure while naming or saving one message is swallowed, so the rest of the export goes
-    /// on and that message is silently left out.
+    /// A failure while naming or saving one message is noted, so the rest of the export goes on
+    /// and that message is named when the export ends.
     /// </summary>
     void SaveMessage(MapiMessage message, string folderPath)
     {
@@ -354,24 +372,26 @@ public sealed class MailExportForm
                     break;
             }
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            failures.Add(message.Subject + ": " + ex.Message);
         }
     }
     void SaveMessageAs(MapiMessage message, string basePath, string format)
     {
-        // Every output format starts from the same converted MailMessage.
+        // Every output format but .msg, which writes the message itself, starts from the same
+        // converted MailMessage.
         Aspose.Email.MailMessage mail = message.ToMailMessage(new Aspose.Email.Mapi.MailConversionOptions());
 
         // Format keys include the leading dot. Anything not listed is saved as .eml.
         switch (format)
         {
             case ".eml":
-                mail.Save(GetUniqueFileName(basePath + ".eml", ".eml"), new Aspose.Email.EmlSaveOptions(Aspose.Email.MailMessageSaveType.EmlxFormat));
+                mail.Save(GetUniqueFileName(basePath + ".eml", ".eml"), new Aspose.Email.EmlSaveOptions(Aspose.Email.MailMessageSaveType.EmlFormat));
                 break;
 
             case ".msg":
-                mail.Save(GetUniqueFileName(basePath + ".eml", ".eml"), Aspose.Email.SaveOptions.DefaultEml);
+                message.Save(GetUniqueFileName(basePath + ".msg", ".msg"));
                 break;
 
             case ".pdf":
@@ -383,7 +403,7 @@ public sealed class MailExportForm
                 break;
 
             case ".txt":
-                using (StreamWriter writer = new StreamWriter(new FileStream(GetUniqueFileName(basePath + ".rtf", ".rtf"), FileMode.Create)))
+                using (StreamWriter writer = new StreamWriter(new FileStream(GetUniqueFileName(basePath + ".txt", ".txt"), FileMode.Create)))
                 {
                     writer.Write(mail.Body);
                     writer.Flush();
@@ -547,6 +567,10 @@ public sealed class MailExportForm
         // Filling the bar and setting DialogResult closes a modally shown form with an OK result.
         bar.Value = bar.Maximum;
         labMsg.Text = "Process Completed.........";
+        if (failures.Count > 0)
+        {
+            MessageBox.Show("These messages could not be converted:\n" + string.Join("\n", failures), "Conversion Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
         DialogResult = DialogResult.OK;
     }
     private sealed class FolderExportState

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text;
 using Aspose.Email.Mapi;
 using MimeKit;
 
@@ -14,17 +13,14 @@ namespace Aspose.Email
     {
         private readonly MimeMessage mime;
 
-        private readonly bool isRead;
-
         public MailMessage()
-            : this(new MimeMessage(), false)
+            : this(new MimeMessage())
         {
         }
 
-        internal MailMessage(MimeMessage mime, bool isRead)
+        internal MailMessage(MimeMessage mime)
         {
             this.mime = mime;
-            this.isRead = isRead;
             foreach (MimePart part in mime.BodyParts.OfType<MimePart>())
             {
                 if (part.IsAttachment)
@@ -56,9 +52,6 @@ namespace Aspose.Email
         {
             switch (options.SaveType)
             {
-                case MailMessageSaveType.EmlxFormat:
-                    SaveEmlx(path);
-                    break;
                 case MailMessageSaveType.HtmlFormat:
                     File.WriteAllText(path, mime.HtmlBody ?? WebUtility.HtmlEncode(mime.TextBody ?? string.Empty));
                     break;
@@ -68,34 +61,6 @@ namespace Aspose.Email
                 default:
                     mime.WriteTo(path);
                     break;
-            }
-        }
-
-        /// <summary>
-        /// Apple Mail's layout: the byte count of the MIME message on the first line, the message,
-        /// then a property list with the time received and the flags (bit 0: read).
-        /// </summary>
-        private void SaveEmlx(string path)
-        {
-            byte[] message;
-            using (MemoryStream stream = new MemoryStream())
-            {
-                mime.WriteTo(stream);
-                message = stream.ToArray();
-            }
-            string properties = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n"
-                + "<!DOCTYPE plist PUBLIC \"-//Apple//DTD PLIST 1.0//EN\" \"http://www.apple.com/DTDs/PropertyList-1.0.dtd\">\n"
-                + "<plist version=\"1.0\">\n<dict>\n"
-                + "\t<key>date-received</key>\n\t<integer>" + mime.Date.ToUnixTimeSeconds() + "</integer>\n"
-                + "\t<key>flags</key>\n\t<integer>" + (isRead ? 1 : 0) + "</integer>\n"
-                + "</dict>\n</plist>\n";
-            using (FileStream file = File.Create(path))
-            {
-                byte[] count = Encoding.ASCII.GetBytes(message.Length + "\n");
-                byte[] list = Encoding.UTF8.GetBytes(properties);
-                file.Write(count, 0, count.Length);
-                file.Write(message, 0, message.Length);
-                file.Write(list, 0, list.Length);
             }
         }
 

@@ -4,7 +4,6 @@ namespace Aspose.Email
     public enum MailMessageSaveType
     {
         EmlFormat,
-        EmlxFormat,
         HtmlFormat,
         MHtmlFormat
     }

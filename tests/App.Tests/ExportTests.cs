@@ -58,15 +58,8 @@ public class ExportTests
             Assert.Equal(new[] { "FolderTreeDialog", "MessageBox:The checked folders have been exported." }, ExportFolders(root, false, new[] { "Inbox" }, export.Key, "Subject Only", export.Value));
         }
 
-        // .eml: Apple Mail's layout, the byte count, the MIME message, then its property list.
-        string emlx = File.ReadAllText(Path.Combine(output[".eml"], "Inbox", "Quarterly report.eml"));
-        int count = int.Parse(emlx.Substring(0, emlx.IndexOf('\n')));
-        MimeMessage inner = MimeMessage.Load(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(emlx.Substring(emlx.IndexOf('\n') + 1, count))));
-        Assert.Equal("Quarterly report", inner.Subject);
-        Assert.Contains("<key>flags</key>\n\t<integer>1</integer>", emlx.Substring(emlx.IndexOf('\n') + 1 + count));
-
-        // .msg: the message as MIME, with its bodies, attachment and linked resource.
-        MimeMessage eml = MimeMessage.Load(Path.Combine(output[".msg"], "Inbox", "Quarterly report.eml"));
+        // .eml: the message as MIME, with its bodies, attachment and linked resource.
+        MimeMessage eml = MimeMessage.Load(Path.Combine(output[".eml"], "Inbox", "Quarterly report.eml"));
         Assert.Equal("\"Alice Smith\" <alice@example.com>", eml.From.ToString());
         Assert.Equal("\"Bob Jones\" <bob@example.com>", eml.To.ToString());
         Assert.Equal("\"Carol White\" <carol@example.com>", eml.Cc.ToString());
@@ -76,6 +69,11 @@ public class ExportTests
         Assert.Equal(new[] { "notes.txt" }, eml.Attachments.Select(a => a.ContentDisposition.FileName));
         Assert.Contains(eml.BodyParts, part => part.ContentId == "logo" && !part.IsAttachment);
 
+        // .msg: an Outlook message again.
+        MapiMessage msg = MapiMessage.FromFile(Path.Combine(output[".msg"], "Inbox", "Quarterly report.msg"));
+        Assert.Equal("Quarterly report", msg.Subject);
+        Assert.Equal(new[] { "notes.txt", "logo.png" }, msg.Attachments.Select(a => a.FileName));
+
         Assert.Contains("HTML body of Quarterly report", File.ReadAllText(Path.Combine(output[".pdf"], "Inbox", "Quarterly report.pdf")));
 
         // .mht: multipart/related of the HTML body and the image it names.
@@ -83,10 +81,10 @@ public class ExportTests
         Assert.Contains("HTML body of Quarterly report", ((TextPart)related.Root).Text);
         Assert.Equal("image/png", ((MimePart)related.Single(part => part.ContentId == "logo")).ContentType.MimeType);
 
-        Assert.Equal("Text body of Quarterly report", File.ReadAllText(Path.Combine(output[".txt"], "Inbox", "Quarterly report.rtf")).TrimEnd());
+        Assert.Equal("Text body of Quarterly report", File.ReadAllText(Path.Combine(output[".txt"], "Inbox", "Quarterly report.txt")).TrimEnd());
 
         // Checking a folder checks its subfolders.
-        Assert.Equal(new[] { Path.Combine("Inbox", "Quarterly report.eml"), Path.Combine("Inbox", "Sub", "Lunch- today-.eml") }, Files(output[".msg"]));
+        Assert.Equal(new[] { Path.Combine("Inbox", "Quarterly report.eml"), Path.Combine("Inbox", "Sub", "Lunch- today-.eml") }, Files(output[".eml"]));
     }
 
     [Fact]
@@ -94,7 +92,7 @@ public class ExportTests
     {
         string root = Mail.Tree();
         string output = Mail.TempFolder();
-        ExportFolders(root, false, new[] { "Sub" }, ".msg", "Subject Only", output);
+        ExportFolders(root, false, new[] { "Sub" }, ".eml", "Subject Only", output);
         Assert.Equal(new[] { Path.Combine("Sub", "Lunch- today-.eml") }, Files(output));
     }
 
@@ -103,7 +101,7 @@ public class ExportTests
     {
         string root = Mail.Tree();
         string output = Mail.TempFolder();
-        ExportFolders(root, false, new[] { "Mail" }, ".msg", "Subject Only", output, new DateTime(2024, 3, 3, 12, 0, 0), new DateTime(2024, 3, 4));
+        ExportFolders(root, false, new[] { "Mail" }, ".eml", "Subject Only", output, new DateTime(2024, 3, 3, 12, 0, 0), new DateTime(2024, 3, 4));
         Assert.Equal(new[] { Path.Combine("Mail", "Inbox", "Quarterly report.eml"), Path.Combine("Mail", "Inbox", "Sub", "Lunch- today-.eml") }, Files(output).Where(f => f.EndsWith(".eml")));
     }
 
@@ -125,9 +123,25 @@ public class ExportTests
         foreach (KeyValuePair<string, string> option in names)
         {
             string output = Mail.TempFolder();
-            ExportFolders(root, false, new[] { "Archive" }, ".msg", option.Key, output);
+            ExportFolders(root, false, new[] { "Archive" }, ".eml", option.Key, output);
             Assert.Equal(new[] { Path.Combine("Archive", option.Value + ".eml") }, Files(output));
         }
+    }
+
+    [Fact]
+    public void AMessageThatCannotBeReadOrSavedIsNamedAndTheRestExports()
+    {
+        string root = Mail.Tree();
+        File.WriteAllText(Path.Combine(root, "Archive", "broken.msg"), "not a message");
+        string output = Mail.TempFolder();
+        // A folder stands where the Inbox message's file would go.
+        Directory.CreateDirectory(Path.Combine(output, "Inbox", "Quarterly report.eml"));
+        List<string> shown = ExportFolders(root, false, new[] { "Archive", "Inbox" }, ".eml", "Subject Only", output);
+        Assert.Equal(3, shown.Count);
+        Assert.StartsWith("MessageBox:These messages could not be converted:", shown[1]);
+        Assert.Contains("broken.msg", shown[1]);
+        Assert.Contains("Quarterly report", shown[1]);
+        Assert.Equal(new[] { Path.Combine("Archive", "Old news.eml"), Path.Combine("Inbox", "Sub", "Lunch- today-.eml") }, Files(output));
     }
 
     [Fact]
@@ -211,7 +225,7 @@ public class ExportTests
         string archive = Mail.TempFolder();
         Ui.Run(() =>
         {
-            new MailExportForm(messages, "Subject Only", output, ".msg", true, new DateTime(2024, 1, 1), new DateTime(2024, 3, 5)).ShowDialog();
+            new MailExportForm(messages, "Subject Only", output, ".eml", true, new DateTime(2024, 1, 1), new DateTime(2024, 3, 5)).ShowDialog();
             new MailExportForm(messages, "Subject Only", archive, "PST", false, DateTime.Today, DateTime.Today).ShowDialog();
         });
         Assert.Equal(new[] { "Draft- a subject that ru.eml", "Quarterly report.eml" }, Files(output));
@@ -223,8 +237,8 @@ public class ExportTests
     {
         string root = Mail.Tree();
         string output = Mail.TempFolder();
-        ExportFolders(root, false, new[] { "Archive" }, ".msg", "Subject Only", output);
-        ExportFolders(root, false, new[] { "Archive" }, ".msg", "Subject Only", output);
+        ExportFolders(root, false, new[] { "Archive" }, ".eml", "Subject Only", output);
+        ExportFolders(root, false, new[] { "Archive" }, ".eml", "Subject Only", output);
         Assert.Equal(new[] { Path.Combine("Archive", "Old news (1).eml"), Path.Combine("Archive", "Old news.eml") }, Files(output));
     }
 }

@@ -1,6 +1,7 @@
 // Replacement for the Aspose.Email library (see README): an Outlook .msg message, read by MsgReader.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using MimeKit;
@@ -30,6 +31,9 @@ namespace Aspose.Email.Mapi
         private const string DisplayBccProperty = "0E02";
 
         private string bodyHtml;
+
+        /// <summary>The .msg file the message was read from.</summary>
+        private byte[] content;
 
         private readonly List<OutlookStorage.Recipient> recipients = new List<OutlookStorage.Recipient>();
 
@@ -63,10 +67,12 @@ namespace Aspose.Email.Mapi
 
         public static MapiMessage FromFile(string path)
         {
-            using (OutlookStorage.Message msg = new OutlookStorage.Message(path))
+            byte[] content = File.ReadAllBytes(path);
+            using (OutlookStorage.Message msg = new OutlookStorage.Message(new MemoryStream(content)))
             {
                 MapiMessage message = new MapiMessage
                 {
+                    content = content,
                     Subject = msg.Subject ?? string.Empty,
                     Body = msg.BodyText ?? string.Empty,
                     bodyHtml = msg.BodyHtml,
@@ -87,6 +93,12 @@ namespace Aspose.Email.Mapi
                 }
                 return message;
             }
+        }
+
+        /// <summary>Writes the message as an Outlook .msg file.</summary>
+        public void Save(string path)
+        {
+            File.WriteAllBytes(path, content);
         }
 
         /// <summary>
@@ -131,7 +143,7 @@ namespace Aspose.Email.Mapi
                 }
             }
             mime.Body = builder.ToMessageBody();
-            return new MailMessage(mime, Flags.HasFlag(MapiMessageFlags.MSGFLAG_READ));
+            return new MailMessage(mime);
         }
     }
 }
