@@ -129,7 +129,7 @@ public sealed class MailExportForm
     void ExportToPstFolder(FolderInfo parentFolder, TreeNode node)
     {
         FolderExportState state = new FolderExportState();
-        state.Owner = this;
+        state.owner = this;
         state.folderNode = node;
 
         if (state.folderNode.Checked)
@@ -138,7 +138,7 @@ public sealed class MailExportForm
             // The node's Tag holds the source directory. Only .msg files directly in it are read,
             // because child folders are handled by the recursion.
             state.fileNames = Directory.GetFiles(state.folderNode.Tag.ToString(), "*.msg", SearchOption.TopDirectoryOnly);
-            this.Invoke(new MethodInvoker(state.sc));
+            this.Invoke(new MethodInvoker(state.ReadyProgressBar));
 
             foreach (string fileName in state.fileNames)
             {
@@ -171,7 +171,7 @@ public sealed class MailExportForm
                 }
 
                 subFolder.AddMessage(messageState.message);
-                this.Invoke(new MethodInvoker(messageState.sf));
+                this.Invoke(new MethodInvoker(messageState.StepProgressBar));
             }
 
             // Children of a checked node are visited whether or not they are checked, and each
@@ -199,7 +199,7 @@ public sealed class MailExportForm
     void ExportToDirectory(string parentPath, TreeNode node)
     {
         FolderState state = new FolderState();
-        state.Owner = this;
+        state.owner = this;
         state.folderNode = node;
 
         if (state.folderNode.Checked)
@@ -209,7 +209,7 @@ public sealed class MailExportForm
             // the same output folder does not fail here.
             Directory.CreateDirectory(folderPath);
             state.fileNames = Directory.GetFiles(state.folderNode.Tag.ToString(), "*.msg", SearchOption.TopDirectoryOnly);
-            this.Invoke(new MethodInvoker(state.sj));
+            this.Invoke(new MethodInvoker(state.ReadyProgressBar));
 
             foreach (string fileName in state.fileNames)
             {
@@ -239,7 +239,7 @@ public sealed class MailExportForm
                 }
 
                 SaveMessage(messageState.message, folderPath);
-                this.Invoke(new MethodInvoker(messageState.sm));
+                this.Invoke(new MethodInvoker(messageState.StepProgressBar));
             }
 
             if (state.folderNode.Nodes.Count > 0)
@@ -575,14 +575,14 @@ public sealed class MailExportForm
     }
     private sealed class FolderExportState
     {
-        public MailExportForm Owner;
+        public MailExportForm owner;
         public TreeNode folderNode;
         public string[] fileNames;
 
-        public void sc()
+        public void ReadyProgressBar()
         {
-            Owner.bar.Maximum = fileNames.Length;
-            Owner.bar.Value = 0;
+            owner.bar.Maximum = fileNames.Length;
+            owner.bar.Value = 0;
         }
     }
     private sealed class MessageExportState
@@ -590,21 +590,21 @@ public sealed class MailExportForm
         public MapiMessage message;
         public FolderExportState folderState;
 
-        public void sf()
+        public void StepProgressBar()
         {
-            folderState.Owner.bar.Increment(1);
+            folderState.owner.bar.Increment(1);
         }
     }
     private sealed class FolderState
     {
-        public MailExportForm Owner;
+        public MailExportForm owner;
         public TreeNode folderNode;
         public string[] fileNames;
 
-        public void sj()
+        public void ReadyProgressBar()
         {
-            Owner.bar.Maximum = fileNames.Length;
-            Owner.bar.Value = 0;
+            owner.bar.Maximum = fileNames.Length;
+            owner.bar.Value = 0;
         }
     }
     private sealed class MessageState
@@ -612,9 +612,9 @@ public sealed class MailExportForm
         public MapiMessage message;
         public FolderState folderState;
 
-        public void sm()
+        public void StepProgressBar()
         {
-            folderState.Owner.bar.Increment(1);
+            folderState.owner.bar.Increment(1);
         }
     }
 }

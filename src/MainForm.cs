@@ -326,7 +326,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		context.directoryNode = new System.Windows.Forms.TreeNode(directory.Name + Localizer.gl(1650490929) + messageFiles.Length.ToString() + Localizer.gl(1650490936), 2, 2);
 		context.directoryNode.Name = directory.Name;
 		context.directoryNode.Tag = directory.FullName;
-		this.Invoke(new System.Windows.Forms.MethodInvoker(context.ox));
+		this.Invoke(new System.Windows.Forms.MethodInvoker(context.AddToParent));
 		if (subdirectories.Length != 0)
 		{
 			foreach (System.IO.DirectoryInfo subdirectory in subdirectories)
@@ -367,7 +367,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			MainForm.MessageLoadContext loadContext = new MainForm.MessageLoadContext();
 			loadContext.folderContext = folderContext;
 			loadContext.messageFiles = System.IO.Directory.GetFiles(loadContext.folderContext.folderPath, Localizer.gl(1650490949), System.IO.SearchOption.TopDirectoryOnly);
-			this.Invoke(new System.Windows.Forms.MethodInvoker(loadContext.pg));
+			this.Invoke(new System.Windows.Forms.MethodInvoker(loadContext.ReadyProgressBar));
 			Aspose.Email.MailMessage mailMessage = new Aspose.Email.MailMessage();
 			loadContext.messageItems = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
 			loadContext.messageFileCount = loadContext.messageFiles.Length;
@@ -402,13 +402,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 					item.SubItems.Add(this.currentMessage.Subject);
 					item.SubItems.Add(this.currentMessage.DeliveryTime.ToLongDateString() + Localizer.gl(1650490912) + this.currentMessage.DeliveryTime.ToLongTimeString());
 					loadContext.messageItems.Add(item);
-					this.Invoke(loadContext.addItemInvoker ?? (loadContext.addItemInvoker = new System.Windows.Forms.MethodInvoker(loadContext.ph)));
+					this.Invoke(new System.Windows.Forms.MethodInvoker(loadContext.AddLastItem));
 				}
 				catch (System.Exception)
 				{
 				}
 			}
-			this.Invoke(new System.Windows.Forms.MethodInvoker(loadContext.folderContext.pa));
+			this.Invoke(new System.Windows.Forms.MethodInvoker(loadContext.folderContext.ShowFolderPath));
 		}
 		catch (System.Exception)
 		{
@@ -1920,31 +1920,31 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 		this.stopLabel.Visible = false;
 	}
 
-	private sealed partial class DirectoryNodeContext
+	private sealed class DirectoryNodeContext
 	{
 		public System.Windows.Forms.TreeNode parentNode;
 
 		public System.Windows.Forms.TreeNode directoryNode;
 
-		public void ox()
+		public void AddToParent()
 		{
 			this.parentNode.Nodes.Add(this.directoryNode);
 		}
 	}
 
-	private sealed partial class FolderLoadContext
+	private sealed class FolderLoadContext
 	{
 		public MainForm owner;
 
 		public string folderPath;
 
-		public void pa()
+		public void ShowFolderPath()
 		{
 			this.owner.statusLabel.Text = this.folderPath;
 		}
 	}
 
-	private sealed partial class MessageLoadContext
+	private sealed class MessageLoadContext
 	{
 		public string[] messageFiles;
 
@@ -1954,15 +1954,13 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
 		public MainForm.FolderLoadContext folderContext;
 
-		public System.Windows.Forms.MethodInvoker addItemInvoker;
-
-		public void pg()
+		public void ReadyProgressBar()
 		{
 			this.folderContext.owner.progressBar.Maximum = this.messageFiles.Length;
 			this.folderContext.owner.progressBar.Value = 0;
 		}
 
-		public void ph()
+		public void AddLastItem()
 		{
 			this.folderContext.owner.messageListView.Items.Add(this.messageItems[this.messageItems.Count - 1]);
 			this.folderContext.owner.progressBar.Increment(1);
