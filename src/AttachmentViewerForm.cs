@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Aspose.Email.Mapi;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -97,14 +96,14 @@ public sealed class AttachmentViewerForm : Form
         this.subjectLabel.Text = Localizer.gl(1650491389) + mapiMessage.Subject;
         bodyHtml = mapiMessage.BodyHtml;
         string base64Data = string.Empty;
-        foreach (LinkedResource lr in (Collection<LinkedResource>)mailMessage.LinkedResources)
+        foreach (LinkedResource lr in mailMessage.LinkedResources)
         {
             base64Data = this.EncodeStreamBase64(lr.ContentStream);
             bodyHtml = bodyHtml.Replace(Localizer.gl(1650491372) + lr.ContentId, Localizer.gl(1650491353) + lr.ContentType.MediaType + Localizer.gl(1650491333) + base64Data + Localizer.gl(1650491314));
         }
         bodyHtml = bodyHtml.Replace(Localizer.gl(1650491322), Localizer.gl(1650491307));
         this.bodyBrowser.DocumentText = MainForm.RemoveActiveContent(bodyHtml);
-        if (((Collection<Aspose.Email.Attachment>)mailMessage.Attachments).Count > 0)
+        if (mailMessage.Attachments.Count > 0)
         {
             this.attachmentsLabel.Visible = true;
             this.attachments.Clear();
@@ -124,9 +123,9 @@ public sealed class AttachmentViewerForm : Form
 
     private void LoadAttachments(MailMessage mailMessage)
     {
-        if (((Collection<Aspose.Email.Attachment>)mailMessage.Attachments).Count > 0)
+        if (mailMessage.Attachments.Count > 0)
         {
-            foreach (Aspose.Email.Attachment attachment in (Collection<Aspose.Email.Attachment>)mailMessage.Attachments)
+            foreach (Aspose.Email.Attachment attachment in mailMessage.Attachments)
             {
                 this.attachments.Add(attachment);
                 ListViewItem item = new ListViewItem();
@@ -501,7 +500,7 @@ public sealed class AttachmentViewerForm : Form
         this.attachmentContextMenu.RenderMode = ToolStripRenderMode.Professional;
         this.attachmentContextMenu.Size = new Size(115, 26);
         this.attachmentContextMenu.Text = Localizer.gl(1650485761);
-        this.saveAttachmentMenuItem.Image = (Image)ImageResources.Bitmap088();
+        this.saveAttachmentMenuItem.Image = ImageResources.Bitmap088();
         this.saveAttachmentMenuItem.Name = Localizer.gl(1650481587);
         this.saveAttachmentMenuItem.Size = new Size(114, 22);
         this.saveAttachmentMenuItem.Text = Localizer.gl(1650486252);
@@ -601,7 +600,7 @@ public sealed class AttachmentViewerForm : Form
         this.toolStrip.Size = new Size(872, 32);
         this.toolStrip.TabIndex = 16;
         this.toolStrip.Text = Localizer.gl(1650485719);
-        this.exportButton.Image = (Image)ImageResources.Bitmap088();
+        this.exportButton.Image = ImageResources.Bitmap088();
         this.exportButton.ImageTransparentColor = Color.Magenta;
         this.exportButton.Name = Localizer.gl(1650481554);
         this.exportButton.Size = new Size(109, 29);
@@ -609,7 +608,7 @@ public sealed class AttachmentViewerForm : Form
         this.exportButton.Click += this.ExportButton_Click;
         this.toolStripSeparator.Name = Localizer.gl(1650481530);
         this.toolStripSeparator.Size = new Size(6, 32);
-        this.saveAttachmentsButton.Image = (Image)ImageResources.Bitmap084();
+        this.saveAttachmentsButton.Image = ImageResources.Bitmap084();
         this.saveAttachmentsButton.ImageTransparentColor = Color.Magenta;
         this.saveAttachmentsButton.Name = Localizer.gl(1650487149);
         this.saveAttachmentsButton.Size = new Size(148, 29);
@@ -629,7 +628,7 @@ public sealed class AttachmentViewerForm : Form
         this.headerPanel.TabIndex = 17;
         this.detailsLabel.AutoSize = true;
         this.detailsLabel.ForeColor = Color.Blue;
-        this.detailsLabel.Image = (Image)ImageResources.Bitmap027();
+        this.detailsLabel.Image = ImageResources.Bitmap027();
         this.detailsLabel.ImageAlign = ContentAlignment.MiddleLeft;
         this.detailsLabel.Location = new Point(102, 93);
         this.detailsLabel.Name = Localizer.gl(1650486871);
@@ -640,7 +639,7 @@ public sealed class AttachmentViewerForm : Form
         this.detailsLabel.Click += this.DetailsLabel_Click;
         this.attachmentsLabel.AutoSize = true;
         this.attachmentsLabel.ForeColor = Color.Blue;
-        this.attachmentsLabel.Image = (Image)ImageResources.Bitmap007();
+        this.attachmentsLabel.Image = ImageResources.Bitmap007();
         this.attachmentsLabel.ImageAlign = ContentAlignment.MiddleLeft;
         this.attachmentsLabel.Location = new Point(769, 18);
         this.attachmentsLabel.Name = Localizer.gl(1650486918);
@@ -662,7 +661,7 @@ public sealed class AttachmentViewerForm : Form
         this.dateLabel.Size = new Size(64, 15);
         this.dateLabel.TabIndex = 2;
         this.dateLabel.Text = Localizer.gl(1650486785);
-        this.senderPictureBox.Image = (Image)ImageResources.Bitmap080();
+        this.senderPictureBox.Image = ImageResources.Bitmap080();
         this.senderPictureBox.Location = new Point(14, 14);
         this.senderPictureBox.Name = Localizer.gl(1650489491);
         this.senderPictureBox.Size = new Size(82, 82);

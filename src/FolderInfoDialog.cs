@@ -368,7 +368,7 @@ public sealed class FolderInfoDialog : Form
 			}
 			// If a property throws, the item is returned with only the columns filled so far.
 			result.SubItems.Add(message.SenderName);
-			result.SubItems.Add(message.DisplayTo.ToString());
+			result.SubItems.Add(message.DisplayTo);
 			result.SubItems.Add(message.Subject);
 			result.SubItems.Add(message.DeliveryTime.ToLongDateString() + Localizer.gl(1650490912) + message.DeliveryTime.ToLongTimeString());
 		}
@@ -710,9 +710,9 @@ public sealed class FolderInfoDialog : Form
 	/// </summary>
 	private void FolderTreeView_AfterCheck(object sender, TreeViewEventArgs e)
 	{
-		foreach (object obj in e.Node.Nodes)
+		foreach (TreeNode node in e.Node.Nodes)
 		{
-			((TreeNode)obj).Checked = e.Node.Checked;
+			node.Checked = e.Node.Checked;
 		}
 	}
 	private void BodyRadioButton_CheckedChanged(object sender, EventArgs e)

@@ -265,7 +265,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 							try
 							{
 								directoryNode.Tag = directoryPath;
-								if (System.Linq.Enumerable.Count<System.IO.DirectoryInfo>(directory.GetDirectories()) > 0)
+								if (directory.GetDirectories().Length > 0)
 								{
 									directoryNode.Nodes.Add(null, Localizer.gl(1650490971), 2, 2);
 								}

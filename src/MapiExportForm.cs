@@ -63,7 +63,7 @@ public sealed class MapiExportForm : Form
     /// </summary>
     private void CheckChanged_Apply_Filter(object sender, EventArgs e)
     {
-        dateFilterGroupBox.Enabled = dateFilterCheckBox.Checked ? true : false;
+        dateFilterGroupBox.Enabled = dateFilterCheckBox.Checked;
     }
 
     /// <summary>
