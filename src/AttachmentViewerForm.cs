@@ -95,11 +95,9 @@ public sealed class AttachmentViewerForm : Form
         this.bccLabel.Text = Localizer.gl(1650490894) + mapiMessage.DisplayBcc;
         this.subjectLabel.Text = Localizer.gl(1650491389) + mapiMessage.Subject;
         bodyHtml = mapiMessage.BodyHtml;
-        string base64Data = string.Empty;
-        foreach (LinkedResource lr in mailMessage.LinkedResources)
+        foreach (LinkedResource resource in mailMessage.LinkedResources)
         {
-            base64Data = this.EncodeStreamBase64(lr.ContentStream);
-            bodyHtml = bodyHtml.Replace(Localizer.gl(1650491372) + lr.ContentId, Localizer.gl(1650491353) + lr.ContentType.MediaType + Localizer.gl(1650491333) + base64Data + Localizer.gl(1650491314));
+            bodyHtml = bodyHtml.Replace(Localizer.gl(1650491372) + resource.ContentId, Localizer.gl(1650491353) + resource.ContentType.MediaType + Localizer.gl(1650491333) + this.EncodeStreamBase64(resource.ContentStream) + Localizer.gl(1650491314));
         }
         bodyHtml = bodyHtml.Replace(Localizer.gl(1650491322), Localizer.gl(1650491307));
         this.bodyBrowser.DocumentText = MainForm.RemoveActiveContent(bodyHtml);
@@ -310,8 +308,7 @@ public sealed class AttachmentViewerForm : Form
         {
             List<MapiMessage> messages = new List<MapiMessage>();
             messages.Add(message);
-            MapiExportForm exportForm = new MapiExportForm(messages, GetPreviewFlag());
-            exportForm.ShowDialog();
+            new MapiExportForm(messages, GetPreviewFlag()).ShowDialog();
         }
     }
 
@@ -411,8 +408,7 @@ public sealed class AttachmentViewerForm : Form
         using (MemoryStream memoryStream = new MemoryStream())
         {
             stream.CopyTo(memoryStream);
-            byte[] inArray = memoryStream.ToArray();
-            return Convert.ToBase64String(inArray);
+            return Convert.ToBase64String(memoryStream.ToArray());
         }
     }
 

@@ -232,18 +232,14 @@ public sealed class FolderInfoDialog : Form
 				// Only the top level of the folder is listed. Subfolders are reached through child
 				// tree nodes, not through the file system.
 				string[] files = Directory.GetFiles(node.Tag.ToString(), Localizer.gl(1650490949), SearchOption.TopDirectoryOnly);
-				MapiMessage message = new MapiMessage();
-				MailMessage mailMessage = new MailMessage();
 				if (files.Length != 0)
 				{
-					string[] array = files;
-					for (int i = 0; i < array.Length; i++)
+					foreach (string fileName in files)
 					{
-						string fileName = array[i];
 						try
 						{
-							message = MapiMessage.FromFile(fileName);
-							mailMessage = message.ToMailMessage(new MailConversionOptions());
+							MapiMessage message = MapiMessage.FromFile(fileName);
+							MailMessage mailMessage = message.ToMailMessage(new MailConversionOptions());
 							// Inclusive on both ends by calendar date. With a range of 1 to 3
 							// March, a message delivered on 3 March at 23:59 matches.
 							if (this.dateRangeCheckBox.Checked)
@@ -427,11 +423,9 @@ public sealed class FolderInfoDialog : Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char oldChar = array[i];
-					text = text.Replace(oldChar, '-');
+					text = text.Replace(invalidChar, '-');
 				}
 			}
 			// Names longer than 25 characters are cut to their first 24. A 30-character subject
@@ -467,11 +461,9 @@ public sealed class FolderInfoDialog : Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char oldChar = array[i];
-					text = text.Replace(oldChar, '-');
+					text = text.Replace(invalidChar, '-');
 				}
 			}
 			text = ((text.Length > 25) ? text.Substring(0, 24) : text);
@@ -511,11 +503,9 @@ public sealed class FolderInfoDialog : Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char oldChar = array[i];
-					text = text.Replace(oldChar, '-');
+					text = text.Replace(invalidChar, '-');
 				}
 			}
 			text = ((text.Length > 25) ? text.Substring(0, 24) : text);
@@ -549,11 +539,9 @@ public sealed class FolderInfoDialog : Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char oldChar = array[i];
-					text = text.Replace(oldChar, '-');
+					text = text.Replace(invalidChar, '-');
 				}
 			}
 			text = ((text.Length > 25) ? text.Substring(0, 24) : text);

@@ -327,11 +327,9 @@ public sealed class MailExportForm
                 }
             }
 
-            string option = namingOption;
-
             // The option strings must match the caller's choices exactly. Any other value falls to
             // the default, which is the subject followed by the date in brackets.
-            switch (option)
+            switch (namingOption)
             {
                 case "Subject Only":
                     SaveMessageAs(message, folderPath + "\\" + subject, exportFormat);

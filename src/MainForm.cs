@@ -368,17 +368,14 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			loadContext.folderContext = folderContext;
 			loadContext.messageFiles = System.IO.Directory.GetFiles(loadContext.folderContext.folderPath, Localizer.gl(1650490949), System.IO.SearchOption.TopDirectoryOnly);
 			this.Invoke(new System.Windows.Forms.MethodInvoker(loadContext.ReadyProgressBar));
-			Aspose.Email.MailMessage mailMessage = new Aspose.Email.MailMessage();
 			loadContext.messageItems = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();
 			loadContext.messageFileCount = loadContext.messageFiles.Length;
-			string[] array = loadContext.messageFiles;
-			for (int i = 0; i < array.Length; i++)
+			foreach (string messageFile in loadContext.messageFiles)
 			{
-				string messageFile = array[i];
 				try
 				{
 					this.currentMessage = Aspose.Email.Mapi.MapiMessage.FromFile(messageFile);
-					mailMessage = Aspose.Email.MailMessage.Load(messageFile);
+					Aspose.Email.MailMessage mailMessage = Aspose.Email.MailMessage.Load(messageFile);
 					this.messages.Add(this.currentMessage);
 					System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem();
 					if (this.currentMessage.Flags.HasFlag(Aspose.Email.Mapi.MapiMessageFlags.MSGFLAG_READ) && mailMessage.Attachments.Count <= 0)
@@ -432,11 +429,9 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 				this.bccLabel.Text = Localizer.gl(1650490894) + message.DisplayBcc;
 				this.subjectLabel.Text = Localizer.gl(1650491389) + message.Subject;
 				string html = message.BodyHtml;
-				string base64 = string.Empty;
 				foreach (Aspose.Email.LinkedResource resource in mailMessage.LinkedResources)
 				{
-					base64 = this.EncodeStreamBase64(resource.ContentStream);
-					html = html.Replace(Localizer.gl(1650491372) + resource.ContentId, Localizer.gl(1650491353) + resource.ContentType.MediaType + Localizer.gl(1650491333) + base64 + Localizer.gl(1650491314));
+					html = html.Replace(Localizer.gl(1650491372) + resource.ContentId, Localizer.gl(1650491353) + resource.ContentType.MediaType + Localizer.gl(1650491333) + this.EncodeStreamBase64(resource.ContentStream) + Localizer.gl(1650491314));
 				}
 				html = html.Replace(Localizer.gl(1650491322), Localizer.gl(1650491307));
 				this.messageBrowser.DocumentText = MainForm.RemoveActiveContent(html);
@@ -723,10 +718,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char invalidChar = array[i];
 					fileName = fileName.Replace(invalidChar, '-');
 				}
 			}
@@ -762,10 +755,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char invalidChar = array[i];
 					fileName = fileName.Replace(invalidChar, '-');
 				}
 			}
@@ -805,10 +796,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char invalidChar = array[i];
 					fileName = fileName.Replace(invalidChar, '-');
 				}
 			}
@@ -844,10 +833,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char invalidChar = array[i];
 					fileName = fileName.Replace(invalidChar, '-');
 				}
 			}
@@ -1000,13 +987,11 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
 	public string EncodeStreamBase64(System.IO.Stream stream)
 	{
-		byte[] array;
 		using (System.IO.MemoryStream memoryStream = new System.IO.MemoryStream())
 		{
 			stream.CopyTo(memoryStream);
-			array = memoryStream.ToArray();
+			return System.Convert.ToBase64String(memoryStream.ToArray());
 		}
-		return System.Convert.ToBase64String(array);
 	}
 
 	/// <summary>
@@ -1093,10 +1078,8 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 			}
 			else
 			{
-				char[] array = this.invalidFileNameChars;
-				for (int i = 0; i < array.Length; i++)
+				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					char invalidChar = array[i];
 					folderName = folderName.Replace(invalidChar, '-');
 				}
 			}

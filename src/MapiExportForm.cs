@@ -104,35 +104,29 @@ public sealed class MapiExportForm : Form
                 // Each branch passes the same arguments except the format key. The filter flag and
                 // both picker values are always passed, even when the filter is off. MailExportForm
                 // gets the raw state and decides whether to use the dates.
-                MailExportForm m1 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483647), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
-                m1.ShowDialog();
+                new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483647), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value).ShowDialog();
             }
             else if (formatOption3.Checked)
             {
-                MailExportForm m2 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483689), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
-                m2.ShowDialog();
+                new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483689), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value).ShowDialog();
             }
             else if (formatOption6.Checked)
             {
-                MailExportForm m3 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483676), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
-                m3.ShowDialog();
+                new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483676), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value).ShowDialog();
             }
             else if (formatOption2.Checked)
             {
-                MailExportForm m4 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483654), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
-                m4.ShowDialog();
+                new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483654), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value).ShowDialog();
             }
             else if(formatOption5.Checked)
             {
-                MailExportForm m5 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483635), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
-                m5.ShowDialog();
+                new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483635), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value).ShowDialog();
             }
             else
             {
                 // This branch runs when formatOption4 is checked, and also when no format is
                 // checked at all.
-                MailExportForm m6 = new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483666), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value);
-                m6.ShowDialog();
+                new MailExportForm(messages, fileOptionComboBox.Text, destinationFolder, Localizer.gl(1650483666), dateFilterCheckBox.Checked, fromDatePicker.Value, toDatePicker.Value).ShowDialog();
             }
 
             //Close this form

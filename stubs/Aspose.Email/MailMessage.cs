@@ -13,11 +13,6 @@ namespace Aspose.Email
     {
         private readonly MimeMessage mime;
 
-        public MailMessage()
-            : this(new MimeMessage())
-        {
-        }
-
         internal MailMessage(MimeMessage mime)
         {
             this.mime = mime;
