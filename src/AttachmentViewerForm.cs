@@ -347,10 +347,10 @@ public sealed class AttachmentViewerForm : Form
                 }
                 Directory.CreateDirectory(folderBrowserDialog.SelectedPath + Localizer.gl(1650487876));
                 Directory.CreateDirectory(folderBrowserDialog.SelectedPath + Localizer.gl(1650487862) + folderName + Localizer.gl(1650487851));
-                foreach (MapiAttachment ma in message.Attachments)
+                foreach (MapiAttachment attachment in message.Attachments)
                 {
-                    string attachmentFileName = Path.GetFileName(ma.FileName);
-                    ma.Save(GetUniqueFilePath(folderBrowserDialog.SelectedPath + Localizer.gl(1650487862) + folderName + Localizer.gl(1650487836) + attachmentFileName, Path.GetExtension(attachmentFileName)));
+                    string attachmentFileName = Path.GetFileName(attachment.FileName);
+                    attachment.Save(GetUniqueFilePath(folderBrowserDialog.SelectedPath + Localizer.gl(1650487862) + folderName + Localizer.gl(1650487836) + attachmentFileName, Path.GetExtension(attachmentFileName)));
                 }
                 System.Windows.Forms.MessageBox.Show(Localizer.gl(1650488304), Localizer.gl(1650491263), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -381,7 +381,7 @@ public sealed class AttachmentViewerForm : Form
             {
                 extension = extensionOverride;
             }
-            int num = 0;
+            int counter = 0;
             Regex regex = new Regex(Localizer.gl(1650488113));
             System.Text.RegularExpressions.Match match = regex.Match(fileNameWithoutExtension);
             string separator = Localizer.gl(1650490912);
@@ -390,13 +390,13 @@ public sealed class AttachmentViewerForm : Form
                 separator = string.Empty;
                 CaptureCollection captures = match.Groups[1].Captures;
                 string counterText = captures[0].Value;
-                num = int.Parse(counterText);
+                counter = int.Parse(counterText);
                 fileNameWithoutExtension = fileNameWithoutExtension.Replace(Localizer.gl(1650488101) + counterText + Localizer.gl(1650490936), string.Empty);
             }
             do
             {
-                num++;
-                path = Path.Combine(directoryName, string.Format(Localizer.gl(1650488109), fileNameWithoutExtension, num, extension, separator));
+                counter++;
+                path = Path.Combine(directoryName, string.Format(Localizer.gl(1650488109), fileNameWithoutExtension, counter, extension, separator));
             }
             while (File.Exists(path));
         }

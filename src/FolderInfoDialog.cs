@@ -414,25 +414,25 @@ public sealed class FolderInfoDialog : Form
 			// The trial check above returns before any file is written. The same pattern is used
 			// by all four save handlers.
 			MailMessage mailMessage = this.messages[this.resultListView.Items.IndexOf(this.resultListView.SelectedItems[0])].ToMailMessage(new MailConversionOptions());
-			string text = mailMessage.Subject;
+			string fileName = mailMessage.Subject;
 			// An empty or null subject falls back to a localized default name. Otherwise each
 			// character in invalidFileNameChars becomes '-'.
-			if (text == string.Empty || text == null)
+			if (fileName == string.Empty || fileName == null)
 			{
-				text = Localizer.gl(1650487571);
+				fileName = Localizer.gl(1650487571);
 			}
 			else
 			{
 				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					text = text.Replace(invalidChar, '-');
+					fileName = fileName.Replace(invalidChar, '-');
 				}
 			}
 			// Names longer than 25 characters are cut to their first 24. A 30-character subject
 			// keeps 24 characters, and one of exactly 25 is kept whole.
-			text = ((text.Length > 25) ? text.Substring(0, 24) : text);
+			fileName = ((fileName.Length > 25) ? fileName.Substring(0, 24) : fileName);
 			this.saveFileDialog.Filter = Localizer.gl(1650487556);
-			this.saveFileDialog.FileName = text;
+			this.saveFileDialog.FileName = fileName;
 			if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName, Localizer.gl(1650488055)), SaveOptions.DefaultEml);
@@ -454,21 +454,21 @@ public sealed class FolderInfoDialog : Form
 		if (this.resultListView.SelectedItems.Count > 0)
 		{
 			MapiMessage mapiMessage = this.messages[this.resultListView.Items.IndexOf(this.resultListView.SelectedItems[0])];
-			string text = mapiMessage.ToMailMessage(new MailConversionOptions()).Subject;
-			if (text == string.Empty || text == null)
+			string fileName = mapiMessage.ToMailMessage(new MailConversionOptions()).Subject;
+			if (fileName == string.Empty || fileName == null)
 			{
-				text = Localizer.gl(1650487571);
+				fileName = Localizer.gl(1650487571);
 			}
 			else
 			{
 				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					text = text.Replace(invalidChar, '-');
+					fileName = fileName.Replace(invalidChar, '-');
 				}
 			}
-			text = ((text.Length > 25) ? text.Substring(0, 24) : text);
+			fileName = ((fileName.Length > 25) ? fileName.Substring(0, 24) : fileName);
 			this.saveFileDialog.Filter = Localizer.gl(1650487979);
-			this.saveFileDialog.FileName = text;
+			this.saveFileDialog.FileName = fileName;
 			if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				// FileMode.Create replaces any file at that path, but GetUniqueFileName has
@@ -496,21 +496,21 @@ public sealed class FolderInfoDialog : Form
 		if (this.resultListView.SelectedItems.Count > 0)
 		{
 			MailMessage mailMessage = this.messages[this.resultListView.Items.IndexOf(this.resultListView.SelectedItems[0])].ToMailMessage(new MailConversionOptions());
-			string text = mailMessage.Subject;
-			if (text == string.Empty || text == null)
+			string fileName = mailMessage.Subject;
+			if (fileName == string.Empty || fileName == null)
 			{
-				text = Localizer.gl(1650487571);
+				fileName = Localizer.gl(1650487571);
 			}
 			else
 			{
 				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					text = text.Replace(invalidChar, '-');
+					fileName = fileName.Replace(invalidChar, '-');
 				}
 			}
-			text = ((text.Length > 25) ? text.Substring(0, 24) : text);
+			fileName = ((fileName.Length > 25) ? fileName.Substring(0, 24) : fileName);
 			this.saveFileDialog.Filter = Localizer.gl(1650487962);
-			this.saveFileDialog.FileName = text;
+			this.saveFileDialog.FileName = fileName;
 			if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName, Localizer.gl(1650491212)), SaveOptions.DefaultHtml);
@@ -532,21 +532,21 @@ public sealed class FolderInfoDialog : Form
 		if (this.resultListView.SelectedItems.Count > 0)
 		{
 			MailMessage mailMessage = this.messages[this.resultListView.Items.IndexOf(this.resultListView.SelectedItems[0])].ToMailMessage(new MailConversionOptions());
-			string text = mailMessage.Subject;
-			if (text == string.Empty || text == null)
+			string fileName = mailMessage.Subject;
+			if (fileName == string.Empty || fileName == null)
 			{
-				text = Localizer.gl(1650487571);
+				fileName = Localizer.gl(1650487571);
 			}
 			else
 			{
 				foreach (char invalidChar in this.invalidFileNameChars)
 				{
-					text = text.Replace(invalidChar, '-');
+					fileName = fileName.Replace(invalidChar, '-');
 				}
 			}
-			text = ((text.Length > 25) ? text.Substring(0, 24) : text);
+			fileName = ((fileName.Length > 25) ? fileName.Substring(0, 24) : fileName);
 			this.saveFileDialog.Filter = Localizer.gl(1650487951);
-			this.saveFileDialog.FileName = text;
+			this.saveFileDialog.FileName = fileName;
 			if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				mailMessage.Save(this.GetUniqueFileName(this.saveFileDialog.FileName, Localizer.gl(1650487906)), SaveOptions.DefaultHtml);
@@ -716,7 +716,7 @@ public sealed class FolderInfoDialog : Form
 		if (File.Exists(path))
 		{
 			string directoryName = Path.GetDirectoryName(path);
-			string text = Path.GetFileNameWithoutExtension(path);
+			string fileName = Path.GetFileNameWithoutExtension(path);
 			string extension = string.Empty;
 			// An empty newExtension keeps the extension that path already has.
 			if (newExtension == string.Empty)
@@ -727,30 +727,30 @@ public sealed class FolderInfoDialog : Form
 			{
 				extension = newExtension;
 			}
-			int num = 0;
+			int counter = 0;
 			Regex regex = new Regex(Localizer.gl(1650488113));
-			Match match = regex.Match(text);
-			string format = Localizer.gl(1650490912);
+			Match match = regex.Match(fileName);
+			string separator = Localizer.gl(1650490912);
 			// If the name already ends in the counter pattern, that counter is stripped and
 			// numbering continues from it. When there is no match, numbering starts at 1.
 			if (match.Success)
 			{
-				format = string.Empty;
+				separator = string.Empty;
 				string value = match.Groups[1].Captures[0].Value;
-				num = int.Parse(value);
-				text = text.Replace(Localizer.gl(1650488101) + value + Localizer.gl(1650490936), string.Empty);
+				counter = int.Parse(value);
+				fileName = fileName.Replace(Localizer.gl(1650488101) + value + Localizer.gl(1650490936), string.Empty);
 			}
 			// The counter is incremented before each attempt, so a parsed counter of 2 tries 3
 			// first.
 			do
 			{
-				num++;
+				counter++;
 				path = Path.Combine(directoryName, string.Format(Localizer.gl(1650488109), new object[]
 				{
-					text,
-					num,
+					fileName,
+					counter,
 					extension,
-					format
+					separator
 				}));
 			}
 			while (File.Exists(path));

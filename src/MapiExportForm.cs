@@ -42,7 +42,7 @@ public sealed class MapiExportForm : Form
     /// </summary>
     public MapiExportForm(List<MapiMessage> messages, bool separateFiles)
     {
-        Initialize_Component();
+        InitializeComponent();
         this.messages = messages;
         SetSeparateFiles(separateFiles);
     }
@@ -61,7 +61,7 @@ public sealed class MapiExportForm : Form
     /// The date pickers are usable only while the check box is ticked. The group box starts
     /// disabled to match the unticked box.
     /// </summary>
-    private void CheckChanged_Apply_Filter(object sender, EventArgs e)
+    private void DateFilterCheckBox_CheckedChanged(object sender, EventArgs e)
     {
         dateFilterGroupBox.Enabled = dateFilterCheckBox.Checked;
     }
@@ -141,15 +141,15 @@ public sealed class MapiExportForm : Form
 
     /// <summary>
     /// The hover colours are the resting colours swapped. MouseLeave puts back the values set in
-    /// Initialize_Component, so the two handlers must stay in step with them.
+    /// InitializeComponent, so the two handlers must stay in step with them.
     /// </summary>
-    private void Convert_Now_MouseEnter(object sender, EventArgs e)
+    private void Convert_MouseEnter(object sender, EventArgs e)
     {
         convertButton.BackColor = Color.FromArgb(67, 130, 197);
         convertButton.ForeColor = Color.White;
     }
 
-    private void Convert_Now_MouseLeave(object sender, EventArgs e)
+    private void Convert_MouseLeave(object sender, EventArgs e)
     {
         convertButton.BackColor = Color.White;
         convertButton.ForeColor = Color.FromArgb(67, 130, 197);
@@ -202,7 +202,7 @@ public sealed class MapiExportForm : Form
         }
         base.Dispose(disposing);
     }
-    private void Initialize_Component()
+    private void InitializeComponent()
     {
         ComponentResourceManager resources = new ComponentResourceManager(typeof(MapiExportForm));
         this.cancelButton = new Button();
@@ -448,8 +448,8 @@ public sealed class MapiExportForm : Form
         this.convertButton.TextAlign = ContentAlignment.MiddleLeft;
         this.convertButton.UseVisualStyleBackColor = false;
         this.convertButton.Click += new EventHandler(this.Convert_Click);
-        this.convertButton.MouseEnter += new EventHandler(this.Convert_Now_MouseEnter);
-        this.convertButton.MouseLeave += new EventHandler(this.Convert_Now_MouseLeave);
+        this.convertButton.MouseEnter += new EventHandler(this.Convert_MouseEnter);
+        this.convertButton.MouseLeave += new EventHandler(this.Convert_MouseLeave);
         // 
         // dateFilterGroupBox
         // 
@@ -457,8 +457,8 @@ public sealed class MapiExportForm : Form
         this.dateFilterGroupBox.Controls.Add(this.fromLabel);
         this.dateFilterGroupBox.Controls.Add(this.toDatePicker);
         this.dateFilterGroupBox.Controls.Add(this.fromDatePicker);
-        // Disabled at start to match the unticked dateFilterCheckBox. CheckChanged_Apply_Filter
-        // keeps the two in step after that.
+        // Disabled at start to match the unticked dateFilterCheckBox.
+        // DateFilterCheckBox_CheckedChanged keeps the two in step after that.
         this.dateFilterGroupBox.Enabled = false;
         this.dateFilterGroupBox.Location = new Point(12, 192);
         this.dateFilterGroupBox.Name = Localizer.gl(1650484608);
@@ -514,7 +514,7 @@ public sealed class MapiExportForm : Form
         this.dateFilterCheckBox.TabIndex = 19;
         this.dateFilterCheckBox.UseVisualStyleBackColor = true;
         // Ticking or unticking the box enables or disables the date group box.
-        this.dateFilterCheckBox.CheckedChanged += new EventHandler(this.CheckChanged_Apply_Filter);
+        this.dateFilterCheckBox.CheckedChanged += new EventHandler(this.DateFilterCheckBox_CheckedChanged);
         // 
         // MapiExportForm
         // 
