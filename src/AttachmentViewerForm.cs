@@ -224,7 +224,7 @@ public sealed class AttachmentViewerForm : Form
 
     private void DetailsLabel_Click(object sender, EventArgs e)
     {
-        messageTabControl.SelectTab(0);
+        messageTabControl.SelectTab(messageTabPage);
         if (!recipientsPanel.Visible)
         {
             recipientsPanel.Visible = true;
@@ -237,13 +237,13 @@ public sealed class AttachmentViewerForm : Form
 
     private void AttachmentsLabel_Click(object sender, EventArgs e)
     {
-        if (this.messageTabControl.SelectedTab != this.messageTabControl.TabPages[1])
+        if (this.messageTabControl.SelectedTab != this.attachmentsTabPage)
         {
-            this.messageTabControl.SelectedTab = this.messageTabControl.TabPages[1];
+            this.messageTabControl.SelectedTab = this.attachmentsTabPage;
         }
         else
         {
-            this.messageTabControl.SelectedTab = this.messageTabControl.TabPages[0];
+            this.messageTabControl.SelectedTab = this.messageTabPage;
         }
     }
 

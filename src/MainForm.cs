@@ -416,7 +416,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	{
 		try
 		{
-			this.previewTabControl.SelectedTab = this.previewTabControl.TabPages[0];
+			this.previewTabControl.SelectedTab = this.messageTabPage;
 			if (this.messageListView.SelectedItems.Count > 0)
 			{
 				int index = this.messageListView.Items.IndexOf(this.messageListView.SelectedItems[0]);
@@ -467,7 +467,7 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
 	private void DetailsLabel_Click(object sender, System.EventArgs e)
 	{
-		this.previewTabControl.SelectTab(0);
+		this.previewTabControl.SelectTab(this.messageTabPage);
 		if (!this.recipientsPanel.Visible)
 		{
 			this.recipientsPanel.Visible = true;
@@ -559,12 +559,12 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 
 	private void AttachmentsLabel_Click(object sender, System.EventArgs e)
 	{
-		if (this.previewTabControl.SelectedTab != this.previewTabControl.TabPages[1])
+		if (this.previewTabControl.SelectedTab != this.attachmentsTabPage)
 		{
-			this.previewTabControl.SelectedTab = this.previewTabControl.TabPages[1];
+			this.previewTabControl.SelectedTab = this.attachmentsTabPage;
 			return;
 		}
-		this.previewTabControl.SelectedTab = this.previewTabControl.TabPages[0];
+		this.previewTabControl.SelectedTab = this.messageTabPage;
 	}
 
 	private void OpenFolder_Click(object sender, System.EventArgs e)
@@ -1882,10 +1882,10 @@ public sealed partial class MainForm : System.Windows.Forms.Form
 	{
 		this.folderTreeView.Nodes.Clear();
 		this.folderTreeView.Nodes.Add(this.rootNode);
-		this.folderTreeView.Nodes[0].Expand();
+		this.rootNode.Expand();
 		if (this.rootNode.Nodes.Count > 0)
 		{
-			this.folderTreeView.Nodes[0].Nodes[0].Expand();
+			this.rootNode.Nodes[0].Expand();
 		}
 		this.loadingPictureBox.Visible = false;
 	}
